@@ -97,7 +97,7 @@ namespace HashConsoleApp
                     {
                         checker.WriteLine(username + " " + hashedPass);
                     }
-                using (StreamWriter create = File.CreateText("./users/" + username + ".txt"))
+                using (StreamWriter create = File.CreateText("./Users/" + username + ".txt"))
                     {
                         //encrypting
                         create.WriteLine(EncryptString(key, "Data"));
@@ -140,6 +140,7 @@ namespace HashConsoleApp
                     }
                     else if(selection == lines.Length)
                     {
+                        File.WriteAllLines("./Users/" + User + ".txt", lines);
                         using (StreamWriter add = File.AppendText("./Users/" + User + ".txt"))
                         {
                             Console.WriteLine("Please add the new data: ");
