@@ -6,7 +6,6 @@ using Sunny.UI;
 using Account.UC.CustomControl;
 using CYQ.Data;
 using CYQ.Data.Table;
-using CYQ.Data.SQL;
 using System.Data.SqlClient;
 
 
@@ -196,7 +195,6 @@ namespace Account
         private UIButton btnbackup5;
         private UIRadioButton rdbitm53;
         private ComboDataGrid txtcus4;
-        private int dgvpaymthd5_index = 0;
         private System.ComponentModel.IContainer components = null;
 
         public MainForm()

@@ -3,7 +3,6 @@ using Sunny.UI;
 using System;
 using System.IO;
 using System.Windows.Forms;
-using CYQ.Data.Tool;
 using System.Text;
 
 namespace Account

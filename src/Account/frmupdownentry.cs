@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using System;
 using Account.Model;
-using C1.Win.C1FlexGrid;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Drawing.Imaging;

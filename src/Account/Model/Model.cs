@@ -74,36 +74,8 @@ namespace Account.Model
     /// Unlike the match entries, the win and loss figures here are doubles, while amount and rate
     /// stay strings.
     /// </summary>
-    public class sessionentry
+    public partial class sessionentry
     {
-        public int id { get; set; }
-        public string teventname { get; set; }
-        public string run { get; set; }
-        public string ramount { get; set; }
-        public string ty { get; set; }
-        public string amount { get; set; }
-        public string rate { get; set; }
-        public string party { get; set; }
-        public string sodacd { get; set; }
-        public string party_comm { get; set; }
-        public string th_party_comm { get; set; }
-        public DateTime createdate { get; set; }
-        public string tstatus { get; set; }
-
-        public string Comp_ID { get; set; }
-        public string User_ID { get; set; }
-        public string evid { get; set; }
-
-        /// <summary>
-        /// This defaults to 0 when absent from the source, so a missing value and a real zero look
-        /// the same.
-        /// </summary>
-        public double win { get; set; }
-        public double loss { get; set; }
-
-        public string Singel { get; set; }
-        public string PartyEntry { get; set; }
-
         public string Remark { get; set; }
 
         public string Wcommi { get; set; }

@@ -6,7 +6,7 @@ namespace Account.Model
     /// Process-wide session state shared by every form. Fields are static and unsynchronized, so a
     /// value set by one form stays visible to all others until something overwrites it.
     /// </summary>
-    public class ModelNew
+    public partial class ModelNew
     {
 
         internal static string globalteams = "";
@@ -36,35 +36,17 @@ namespace Account.Model
         internal static int globalTeamLenth = 0;
         internal static string globalCupName = "";
         internal static string globalbyaccount = "";
-        /// <summary>
-        /// Starts as "0" rather than empty, so code reading it before login gets a numeric-looking
-        /// string; it is reset only when assigned again.
-        /// </summary>
-        internal static string globalComp_ID = "0";
-        /// <summary>
-        /// Also defaults to "0" like globalComp_ID; both are strings and need parsing before any
-        /// numeric use.
-        /// </summary>
-        internal static string globalUser_ID = "0";
         internal static string globalpid = "";
         internal static string globalfromclose = "";
-        internal static string globaleventno = "";
-        internal static string globaleditid = "";
         internal static string globaleditsodacode = "";
 
-        internal static string globalpartypartner1 = "";
-        internal static string globalpartypartner2 = "";
         internal static string globalpartneronoff = "";
 
        
 
-        internal static string globalpartypartnername1 = "";
-        internal static string globalpartypartnername2 = "";
         internal static string globalthpartyname1 = "";
-        internal static string globalthpartycomm1 = "";
 
        internal static string globalthpartyname2 = "";
-        internal static string globalthpartycomm2 = "";
 
         internal static string globalpartycode = "";
         /// <summary>
@@ -182,9 +164,8 @@ namespace Account.Model
 
         public string EVENTID { get; set; }
     }
-    public class updown
+    public partial class updown
     {
-        public int id { get; set; }
         public string A { get; set; }
         public DateTime createdate { get; set; }
         public string tstatus { get; set; }

@@ -8,7 +8,7 @@ namespace Account.Model
     /// button2_Click reads the event, company and user ids, the edit id, the partner fields and the
     /// commission fields. It writes globaleditid back to "" after each edit save.
     /// </summary>
-    public class ModelNew
+    public partial class ModelNew
     {
         /// <summary>
         /// The empty string means add mode in button2_Click, and any other text is parsed as the id
@@ -173,7 +173,7 @@ namespace Account.Model
         public double back { get; set; }
     }
 
-    public class updown
+    public partial class updown
     {
 
         public int id { get; set; }
@@ -553,7 +553,7 @@ namespace Account.Model
     /// One saved row from button2_Click; a split entry produces one of these per share. Inputs are
     /// kept as text in the current culture's format, while win and loss are doubles.
     /// </summary>
-    public class sessionentry
+    public partial class sessionentry
     {
         public int id { get; set; }
         /// <summary>
