@@ -5,11 +5,22 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Drawing.Imaging;
 using System.Data;
+using System.Configuration;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
 
 namespace Account
 {
     public partial class frmupdownentry : System.Windows.Forms.Form
     {
+        static readonly HttpClient client = new HttpClient { BaseAddress = new Uri(ConfigurationManager.AppSettings["apiurl"]) };
+
+        public frmupdownentry()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Saves one betting entry, or saves over an existing one, from the input boxes. The texts
         /// of textBox1 and textBox2 choose the path. OFF/OFF saves the full amount for the party.
@@ -3731,6 +3742,92 @@ namespace Account
             cmbparty.Text = "";
             gridcl();
         }
-      
+
+        private void frmupdownentry_Load(object sender, EventArgs e)
+        {
+            ModelNew.globaleditid = "";
+            label11.Text = ModelNew.globalTeamA;
+            label12.Text = ModelNew.globalTeamB;
+            getentry(ModelNew.globaleventno);
+            getsessionm2m(ModelNew.globaleventno, ModelNew.globalUser_ID, ModelNew.globalComp_ID);
+        }
+
+        // Loads the double-clicked entry for editing; its sodacd reads "number run / type amount X rate party".
+        private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
+            var words = dataGridView1.Rows[e.RowIndex].Cells[0].Value.ToString().Split(new[] { ' ' }, 8);
+            ModelNew.globaleditid = dataGridView1.Rows[e.RowIndex].Tag.ToString();
+            textBox3.Text = words[0];
+            txtrun.Text = words[1];
+            cmbbettype.Text = words[3];
+            txtbhav.Text = words[4];
+            txtrate.Text = words[6];
+            cmbparty.Text = words[7];
+        }
+
+        // Sets the partner and commission globals from the party with this code; "" and 0 where absent or unknown.
+        private void getparty(string code, int comp, int user)
+        {
+            HttpResponseMessage res = client.GetAsync("party?code=" + Uri.EscapeDataString(code) + "&comp=" + comp + "&user=" + user).Result;
+            party p = res.IsSuccessStatusCode ? JsonConvert.DeserializeObject<party>(res.Content.ReadAsStringAsync().Result) : new party();
+            ModelNew.globalpartypartner1 = p.partner_per_one ?? "";
+            ModelNew.globalpartypartner2 = p.partner_per_two ?? "";
+            ModelNew.globalpartypartnername1 = p.partner_cd_one ?? "";
+            ModelNew.globalpartypartnername2 = p.partner_cd_two ?? "";
+            ModelNew.globalthpartycomm1 = Convert.ToDouble(p.th_party_comm_one);
+            ModelNew.globalthpartycomm2 = Convert.ToDouble(p.th_party_comm_one_two);
+        }
+
+        private async Task<responcebody> savesession(List<sessionentry> list)
+        {
+            HttpResponseMessage res = await client.PostAsync("session/save", new StringContent(JsonConvert.SerializeObject(list), Encoding.UTF8, "application/json"));
+            return JsonConvert.DeserializeObject<responcebody>(await res.Content.ReadAsStringAsync());
+        }
+
+        // Lists the party's own entries (PartyEntry "") of the event, each row keeping its entry id in Tag.
+        private void getentry(string evid)
+        {
+            string json = client.GetStringAsync("session/list?evid=" + Uri.EscapeDataString(evid) + "&comp=" + ModelNew.globalComp_ID + "&user=" + ModelNew.globalUser_ID).Result;
+            dataGridView1.Rows.Clear();
+            foreach (sessionentry s in JsonConvert.DeserializeObject<List<sessionentry>>(json))
+            {
+                if (s.PartyEntry == "")
+                {
+                    dataGridView1.Rows[dataGridView1.Rows.Add(s.sodacd)].Tag = s.id;
+                }
+            }
+            total();
+        }
+
+        private void getsessionm2m(string evid, int user, int comp)
+        {
+            string json = client.GetStringAsync("session/m2m?evid=" + Uri.EscapeDataString(evid) + "&comp=" + comp + "&user=" + user).Result;
+            dataGridView2.Rows.Clear();
+            foreach (sessionM2m m in JsonConvert.DeserializeObject<List<sessionM2m>>(json))
+            {
+                dataGridView2.Rows.Add(m.run, m.dbM2M);
+            }
+        }
+
+        // Shows the number of listed entries and the sum of their amounts (token 4 of each sodacd).
+        private void total()
+        {
+            double sum = 0;
+            foreach (DataGridViewRow row in dataGridView1.Rows)
+            {
+                sum = sum + Convert.ToDouble(row.Cells[0].Value.ToString().Split(' ')[4]);
+            }
+            lbltotal.Text = "Entries: " + dataGridView1.Rows.Count + "   Amount: " + string.Format("{0:N2}", sum);
+        }
+
+        private void gridcl()
+        {
+            dataGridView1.ClearSelection();
+            dataGridView2.ClearSelection();
+        }
     }
 }
