@@ -97,13 +97,13 @@ namespace Account
                 rdbitm51.Checked = true;
             if (itmtype.Trim() == "支出")
                 rdbitm52.Checked = true;
-            if (itmtype.Trim() == "应收/收入")
+            if (itmtype.Trim() == "收支共用")
                 rdbitm53.Checked = true;
 
             txtitmid5.Text = id;
             txtitmname5.Text = itmname;
             txtitmabc5.Text = itmabc;
-            txtnote51.Text = note;
+            txtnote52.Text = note;
         }
         void btndeltable_Click(object sender, EventArgs e)
         {
