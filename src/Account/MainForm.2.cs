@@ -205,10 +205,8 @@ namespace Account
                     string itmname = dtable.Rows[0].GetItemValue("itmname").ToString();
                     string recamount = dtable.Rows[0].GetItemValue("recamount").ToString();
                     txtcus2.MemberValue = cusid;
-                    txtcus2.MemberField = cusname;
                     txtcus2.Text = cusname;
                     txtitm2.MemberValue = itmid;
-                    txtitm2.MemberField = itmname;
                     txtitm2.Text = itmname;
                     txtrecamount2.Text = double.Parse(recamount).ToString("N2");
                     txtpayamount2.Text = txtrecamount2.Text;
