@@ -12,6 +12,7 @@ namespace Account.UC.CustomControl
         public DataGrid()
         {
             Visible = false;
+            AllowUserToAddRows = false;
             AutoGenerateColumns = false;
         }
 
