@@ -402,7 +402,7 @@ namespace Account.Tests
         }
 
         [Fact]
-        public void ItemIsSavedWithItsTypeThenLoadedByRowClickAndSavedUnchanged()
+        public void ItemIsSavedWithItsTypeThenLoadedByRowClickAndEdited()
         {
             Tab(3, 1);
             Type("txtitmname5", "租金");
@@ -417,11 +417,12 @@ namespace Account.Tests
             ClickRow("dgvitm5", 0);
             Assert.True(C<UIRadioButton>("rdbitm51").Checked);
             Assert.Equal("月付", C<UITextBox>("txtnote52").Text);
+            Type("txtnote52", "季付");
             Click("btnsave52");
             ClickRow("dgvitm5", 1);
             Assert.True(C<UIRadioButton>("rdbitm52").Checked);
 
-            Assert.Equal(new[] { "1 租金 ZJ 应收/收入 月付", "2 房租 FZ 支出 " }, Query("select itmid,itmname,itmabc,itmtype,note from item").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+            Assert.Equal(new[] { "1 租金 ZJ 应收/收入 季付", "2 房租 FZ 支出 " }, Query("select itmid,itmname,itmabc,itmtype,note from item").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
         }
 
         [Fact]
