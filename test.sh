@@ -20,7 +20,7 @@ else
     count 0 1
 fi
 
-if ! dotnet build stubs/SessionServer -v q -nologo >/dev/null || ! dotnet build tests/Account.Tests -v q -nologo; then
+if ! dotnet build stubs/SessionServer -v q -nologo >/dev/null || ! dotnet build tests/Account.Tests -v q -nologo -clp:ErrorsOnly; then
     echo "Account build failed"
     count 0 1
 else
