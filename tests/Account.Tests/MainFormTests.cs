@@ -123,24 +123,24 @@ namespace Account.Tests
             return Application.OpenForms.Cast<Form>().Any(f => f.Text == text);
         }
 
+        private static MProc Proc(string sql, object[] values)
+        {
+            MProc mp = new MProc(sql);
+            for (int i = 0; i < values.Length; i++)
+                mp.Set("@p" + i, values[i]);
+            return mp;
+        }
+
         private static DataTable Query(string sql, params object[] values)
         {
-            using (MProc mp = new MProc(sql))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    mp.Set("@p" + i, values[i]);
+            using (MProc mp = Proc(sql, values))
                 return mp.ExeMDataTable().ToDataTable();
-            }
         }
 
         private static void Exec(string sql, params object[] values)
         {
-            using (MProc mp = new MProc(sql))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    mp.Set("@p" + i, values[i]);
+            using (MProc mp = Proc(sql, values))
                 Assert.Equal(1, mp.ExeNonQuery());
-            }
         }
 
         private static void AddItem(string name, string abc, string type)
