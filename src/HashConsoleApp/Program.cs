@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
@@ -38,7 +39,7 @@ namespace HashConsoleApp
             Console.WriteLine("");
             bool found = false;
             // Open text file
-            using (StreamReader reader = File.OpenText("./database.txt"))
+            using (StreamReader reader = new StreamReader(File.Open("./database.txt", FileMode.OpenOrCreate)))
             {
                 string line;
                 // Loop while there are things to read
@@ -78,7 +79,7 @@ namespace HashConsoleApp
             Console.WriteLine("");
             bool found = false;
             // Open text file
-            using (StreamReader reader = File.OpenText("./database.txt"))
+            using (StreamReader reader = new StreamReader(File.Open("./database.txt", FileMode.OpenOrCreate)))
             {
                 string line;
                 // Loop while there are things to read
@@ -97,6 +98,7 @@ namespace HashConsoleApp
                     {
                         checker.WriteLine(username + " " + hashedPass);
                     }
+                Directory.CreateDirectory("./Users/");
                 using (StreamWriter create = File.CreateText("./Users/" + username + ".txt"))
                     {
                         //encrypting
@@ -114,15 +116,18 @@ namespace HashConsoleApp
         static void TheApp(string User,string key)
         {
             Console.Clear();
-            //get file
+            //get file: it stays encrypted on disk, its lines are decrypted here and each change is saved encrypted
             string encryptThis = File.ReadAllText("./Users/" + User + ".txt");
-            File.WriteAllText("./Users/" + User + ".txt",DecryptString(key,encryptThis),Encoding.UTF8);
+            List<string> lines = new List<string>();
+            using (StringReader reader = new StringReader(DecryptString(key,encryptThis)))
+            {
+                for (string line = reader.ReadLine(); line != null; line = reader.ReadLine()) lines.Add(line);
+            }
             
             while (true)
             {
                 Console.WriteLine("--------------------------------");
-                string[] lines = File.ReadAllLines("./Users/" + User + ".txt");
-                for (int i = 0; i < lines.Length; i++)
+                for (int i = 0; i < lines.Count; i++)
                 {
                     Console.WriteLine(i + " | " + lines[i]);
                 }
@@ -130,28 +135,26 @@ namespace HashConsoleApp
                 Console.WriteLine("What line do you want to edit?");
                 string choice = Console.ReadLine();
                 int selection = 0;
+                if(choice == null) return; // input closed: every change is already saved encrypted
                 if(int.TryParse(choice, out selection)) 
                 {
-                    if (selection >= 0 && selection <= lines.Length - 1)
+                    if (selection >= 0 && selection <= lines.Count - 1)
                     {
                         Console.WriteLine("Please edit the data: " + lines[selection]);
                         lines[selection] = Console.ReadLine();
-                        File.WriteAllLines("./Users/" + User + ".txt", lines);
+                        File.WriteAllText("./Users/" + User + ".txt",EncryptString(key,string.Join(Environment.NewLine, lines) + Environment.NewLine),Encoding.UTF8);
                     }
-                    else if(selection == lines.Length)
+                    else if(selection == lines.Count)
                     {
-                        File.WriteAllLines("./Users/" + User + ".txt", lines);
-                        using (StreamWriter add = File.AppendText("./Users/" + User + ".txt"))
-                        {
-                            Console.WriteLine("Please add the new data: ");
-                            add.WriteLine(Console.ReadLine());
-                        }
+                        Console.WriteLine("Please add the new data: ");
+                        lines.Add(Console.ReadLine());
+                        File.WriteAllText("./Users/" + User + ".txt",EncryptString(key,string.Join(Environment.NewLine, lines) + Environment.NewLine),Encoding.UTF8);
                     }
 
                 }
                 else if(choice == "e")
                 {
-                    string encyptNow = File.ReadAllText("./Users/" + User + ".txt");
+                    string encyptNow = string.Join(Environment.NewLine, lines) + Environment.NewLine;
                     File.WriteAllText("./Users/" + User + ".txt",EncryptString(key,encyptNow),Encoding.UTF8);
                     Console.Clear();
                     Environment.Exit(1);

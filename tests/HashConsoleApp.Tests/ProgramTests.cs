@@ -52,6 +52,9 @@ namespace HashConsoleApp.Tests
         [Fact]
         public void CreateStoresHashesAndEncryptedFile()
         {
+            // a first run from a folder without the database file or the Users folder
+            Directory.Delete(folder, true);
+            Directory.CreateDirectory(folder);
             Assert.Contains("User created", Run("create", "alice", "secret", ""));
 
             string[] database = File.ReadAllLines(Path.Combine(folder, "database.txt"));
@@ -67,11 +70,15 @@ namespace HashConsoleApp.Tests
         {
             Run("create", "alice", "secret", "");
             Run("login", "alice", "secret", "", "1", "second line", "0", "first line", "e");
+            // input closed before "e": the line is kept, and the file is never left in plain text
+            Run("login", "alice", "secret", "", "2", "third line");
+            Assert.DoesNotContain("third line", File.ReadAllText(Directory.GetFiles(Path.Combine(folder, "Users"))[0]));
 
             string output = Run("login", "alice", "secret", "", "e");
 
             Assert.Contains("0 | first line", output);
             Assert.Contains("1 | second line", output);
+            Assert.Contains("2 | third line", output);
         }
 
         [Fact]
