@@ -47,7 +47,7 @@ namespace Account
 
             string paymethod = txtpaymethod2.SelectedItem.ToString();
             decimal payamount =
-                decimal.Parse(txtpayamount2.Text) - decimal.Parse(txtzero2.Text);
+                decimal.Parse(txtpayamount2.Text == "" ? "0" : txtpayamount2.Text) - decimal.Parse(txtzero2.Text == "" ? "0" : txtzero2.Text);
             string linkbillno = txtlinkbillno2.Text;
             int iscomplete = 1;
             string note = txtnote2.Text;
@@ -79,7 +79,7 @@ namespace Account
                         sql = $@"update bill  set  payamount=recamount,  iscomplete=1 where recamount={recamount} and billno=@linkbillno";
                         mp.ResetProc(sql);
                         mp.Set("@linkbillno", linkbillno);
-                        result += mp.ExeNonQuery();
+                        result = Math.Min(result, mp.ExeNonQuery());
                         if (result < 1)
                         {
                             mp.RollBack();
@@ -241,6 +241,8 @@ namespace Account
 
         private void txtpayamount2_Leave(object sender, EventArgs e)
         {
+            if (txtpayamount2.Text == "" || txtrecamount2.Text == "")
+                return;
             double zero = double.Parse(txtpayamount2.Text) - double.Parse(txtrecamount2.Text);
             if (zero < 0)
             {
@@ -781,9 +783,8 @@ namespace Account
                     mp.Set("@paymthdname", paymthdname);
                     int result = mp.ExeNonQuery();
                     sql =
-                        "update  paymthd  set  paymthdorder=paymthdid  where paymthdname=@paymthdname";
+                        "update  paymthd  set  paymthdorder=paymthdid  where paymthdid=(select max(paymthdid) from paymthd)";
                     mp.ResetProc(sql);
-                    mp.Set("@paymthdname", paymthdname);
                     result = mp.ExeNonQuery();
                     if (result == 1)
                     {

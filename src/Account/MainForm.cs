@@ -593,9 +593,10 @@ namespace Account
                     #region
                     combodatagrid.MatchMode = MatchModes.ByFirstChar;
                     string ff = combodatagrid.QueryFieldsString;
-                    // The base sql must already end in a WHERE clause. For example, "…where
-                    // isdelete=0 " with fields "cusabc,cusname" becomes "…where isdelete=0  and
-                    // (cusabc,cusname)".
+                    // The base sql must already end in a WHERE clause. QueryFieldsString matches the
+                    // typed text against each query field: "…where isdelete=0 " with fields
+                    // "cusabc,cusname" and text "z" becomes "…where isdelete=0  and (cusabc like
+                    // 'z%' or cusname like 'z%')".
                     using (MProc mp = new MProc(sql + " and (" + ff + ")"))
                     {
                         MDataTable mdt = mp.ExeMDataTable() ;

@@ -81,7 +81,11 @@ namespace Account.Tests
         private void Pick(string box, string typed, string shown)
         {
             Type(box, typed);
-            ComboDataGrid combo = C<ComboDataGrid>(box);
+            ClickCardRow(C<ComboDataGrid>(box), shown);
+        }
+
+        private static void ClickCardRow(ComboDataGrid combo, string shown)
+        {
             DataGridView card = (DataGridView)typeof(ComboDataGrid).GetField("datagrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(combo);
             Assert.True(card.Visible);
             DataGridViewRow row = card.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["col" + combo.DisplayField].Value.ToString() == shown);
@@ -262,6 +266,60 @@ namespace Account.Tests
 
             DataRow own = Query("select * from bill where billtype=12").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { 1L, 80m, 80m, "微信", "", 1L }, new[] { own["cusid"], own["recamount"], own["payamount"], own["paymethod"], own["linkbillno"], own["iscomplete"] });
+        }
+
+        [Fact]
+        public void AReceiptWhoseLinkNoLongerNamesTheReceivableIsNotBooked()
+        {
+            AddItem("租金", "ZJ", "应收/收入");
+            AddBill("202201050001", 1, 10, 500, "", Today());
+            Tab(1);
+            Check("chkrec2", true);
+            Pick("txtlinkbillno2", "2022", "202201050001");
+            Type("txtlinkbillno2", "20220105000");
+            Type("txtpayamount2", "500");
+            Type("txtnote2", "");
+            Click("btnsave2");
+
+            Assert.True(Tipped("保存失败"));
+            Assert.Equal("0 1", string.Join(" ", Query("select iscomplete,count(*) from bill").Rows[0].ItemArray));
+        }
+
+        [Fact]
+        public void AReceiptIsSavedBeforeThePaymentBoxIsLeft_AndAnEmptyPaymentBoxCanBeLeft()
+        {
+            AddItem("杂项", "ZX", "收支共用");
+            Tab(1);
+            Check("chknocus2", true);
+            Pick("txtitm2", "ZX", "杂项");
+            Type("txtrecamount2", "80");
+            Type("txtnote2", "");
+            Click("btnsave2");
+            Assert.Equal("12 80 80", string.Join(" ", Query("select billtype,recamount,payamount from bill").Rows.Cast<DataRow>().Single().ItemArray));
+
+            Type("txtpayamount2", "");
+            Type("txtnote2", "");
+            Assert.Equal("", C<UITextBox>("txtzero2").Text);
+        }
+
+        [Fact]
+        public void ADropCardOfShowCardColumnsIsFilledOffTheFormAndPicksTheClickedRow()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("cusid", typeof(long));
+            table.Columns.Add("cusname");
+            table.Rows.Add(7L, "张三");
+            ComboDataGrid combo = new ComboDataGrid { MemberField = "cusid", DisplayField = "cusname" };
+            combo.ShowCardColumns = new[] { new DataGridViewTextBoxColumn { Name = "colcusname", DataPropertyName = "cusname" } };
+            combo.ShowCardDataSource = table;
+            form.Controls.Add(combo);
+            combo.BringToFront();
+            combo.Focus();
+            combo.Text = "张";
+            combo.ShowCardDataSource = table;
+            ClickCardRow(combo, "张三");
+
+            Assert.Equal(new object[] { 7L, "张三" }, new[] { combo.MemberValue, combo.Text });
         }
 
         [Fact]

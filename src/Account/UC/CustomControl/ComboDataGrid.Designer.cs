@@ -79,8 +79,10 @@ namespace Account.UC.CustomControl
             g.DrawLine(pen, 2, 1, 6, 1);
             g.DrawLine(pen, 3, 2, 5, 2);
 
+            pen.Dispose();
             g.Dispose();
             bm.SetPixel(4, 3, Color.FromArgb(21, 66, 139));
+            bm.Dispose();
         }
 
         private bool OnSelectedEvent(int rowIndex)
@@ -163,7 +165,7 @@ namespace Account.UC.CustomControl
                 }
             }
             this.datagrid.Top = p1.Y;
-            Rectangle r = System.Windows.Forms.Screen.GetBounds(this);
+            Rectangle r = this.FindForm().ClientRectangle;
             if ((p1.X + datagrid.Width) < r.Width)
             {
                 datagrid.Left = p1.X;
@@ -180,7 +182,7 @@ namespace Account.UC.CustomControl
         {
             //得到容器
             Control p = this.Parent;//
-            while (true)
+            while (p != null)
             {
                 if (p is System.Windows.Forms.Form)
                     break;
@@ -235,8 +237,6 @@ namespace Account.UC.CustomControl
                 }
 
                 datagrid.SeqVisible = _isShowSeq;
-                datagrid.Click += new EventHandler(dataGrid_Click);
-                datagrid.DoubleClick += new EventHandler(dataGridSelectCard_DoubleClick);
 
                 (datagrid.Columns as DataGridViewColumnCollection).Clear();
                 (datagrid.Columns as DataGridViewColumnCollection).AddRange(cols);
@@ -245,6 +245,8 @@ namespace Account.UC.CustomControl
                 
             }
             datagrid.SeqVisible = _isShowSeq;
+            datagrid.Click += new EventHandler(dataGrid_Click);
+            datagrid.DoubleClick += new EventHandler(dataGridSelectCard_DoubleClick);
             datagrid.Width = ShowCardWidth < this.Width ? this.Width : ShowCardWidth;
             datagrid.Height = ShowCardHeight < 200 ? 200 : ShowCardHeight;
             datagrid.DataSource = _source;
