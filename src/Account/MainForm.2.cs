@@ -45,7 +45,7 @@ namespace Account
             decimal offamount = 0;
             decimal realamount = recamount;
 
-            string paymethod = txtpaymethod2.SelectedItem.ToString();
+            string paymethod = Convert.ToString(txtpaymethod2.SelectedItem);
             decimal payamount =
                 decimal.Parse(txtpayamount2.Text == "" ? "0" : txtpayamount2.Text) - decimal.Parse(txtzero2.Text == "" ? "0" : txtzero2.Text);
             string linkbillno = txtlinkbillno2.Text;
@@ -329,7 +329,7 @@ namespace Account
             decimal offamount = 0;
             decimal realamount = recamount;
 
-            string paymethod = txtpaymethod4.SelectedItem.ToString();
+            string paymethod = Convert.ToString(txtpaymethod4.SelectedItem);
             decimal payamount = recamount;
             int iscomplete = 1;
             string note = txtnote4.Text;

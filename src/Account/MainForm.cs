@@ -345,9 +345,9 @@ namespace Account
 
                 sql = "select paymthdname  from paymthd  order by paymthdorder";
                 Helper.listbox(sql,txtpaymethod2);
-                // Assumes paymthd has at least one row, so the first method by paymthdorder is
-                // preselected.
-                txtpaymethod2.SelectedIndex = 0;
+                // The first method by paymthdorder is preselected, when paymthd has any rows.
+                if (txtpaymethod2.Items.Count > 0)
+                    txtpaymethod2.SelectedIndex = 0;
 
             }
 
@@ -363,7 +363,8 @@ namespace Account
                 chknocus4.Checked = false;
                 sql = "select paymthdname  from paymthd  order by paymthdorder";
                 Helper.listbox(sql, txtpaymethod4);
-                txtpaymethod4.SelectedIndex = 0;
+                if (txtpaymethod4.Items.Count > 0)
+                    txtpaymethod4.SelectedIndex = 0;
 
             }
 

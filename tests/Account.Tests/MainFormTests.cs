@@ -553,6 +553,16 @@ namespace Account.Tests
 
             Assert.Equal("1 默认客户 MRKH", string.Join(" ", Query("select cusid,cusname,cusabc from custom").Rows.Cast<DataRow>().Single().ItemArray));
             Assert.Equal(0L, Query("select (select count(*) from bill)+(select count(*) from item)+(select count(*) from paymthd)").Rows[0][0]);
+
+            // with no payment method left, the receipt tab opens and an expense is still booked
+            Tab(1);
+            AddItem("杂项", "ZX", "收支共用");
+            Tab(2);
+            Check("chknocus4", true);
+            Pick("txtitm4", "ZX", "杂项");
+            Type("txtrecamount4", "30");
+            Click("btnsave4");
+            Assert.Equal("22 30 ", string.Join(" ", Query("select billtype,payamount,paymethod from bill").Rows.Cast<DataRow>().Single().ItemArray));
         }
 
         [Fact]
