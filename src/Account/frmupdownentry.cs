@@ -37,6 +37,13 @@ namespace Account
         {
             if (textBox1.Text == "OFF" && textBox2.Text == "OFF")
             {
+                // An empty run, rate or amount box, as the reset at the end leaves the run box, is
+                // refused here, before any of the boxes is converted to a number.
+                if (txtrun.Text == "" || txtrate.Text == "" || txtbhav.Text == "")
+                {
+                    MessageBox.Show("0 values can not be inputed");
+                    return;
+                }
                 // Only the empty string selects add mode. A null globaleditid fails this test and
                 // takes the edit path, where Convert.ToInt32(null) yields id 0, the leading number
                 // comes from textBox3 and no grid row is added. The form therefore needs
@@ -58,9 +65,9 @@ namespace Account
                     txtbhav.Text = Convert.ToString(nb);
 
 
-                    // txtrun must be whole-number text. Empty or decimal text makes
-                    // Convert.ToInt32 throw FormatException, which ends the handler before any row
-                    // or save. Values of zero or below are refused with a message.
+                    // txtrun must be whole-number text. Decimal text makes Convert.ToInt32 throw
+                    // FormatException, which ends the handler before any row or save. Values of
+                    // zero or below are refused with a message.
                     if (Convert.ToInt32(txtrun.Text) <= 0)
                     {
                         MessageBox.Show("0 values can not be inputed");
@@ -416,6 +423,13 @@ namespace Account
             }
             else if (textBox1.Text == "ON" && textBox2.Text == "OFF")
             {
+                // An empty run, rate or amount box, as the reset at the end leaves the run box, is
+                // refused here, before any of the boxes is converted to a number.
+                if (txtrun.Text == "" || txtrate.Text == "" || txtbhav.Text == "")
+                {
+                    MessageBox.Show("0 values can not be inputed");
+                    return;
+                }
                 // ON/OFF path: no commission, and the amount is split by partner percentages. The
                 // party's row gets 100 minus the partner1 percent. A partner1 row gets the
                 // partner1 percent, and a partner2 row gets the partner2 percent. The partner
@@ -1788,6 +1802,13 @@ namespace Account
             }
             else if (textBox1.Text == "ON" && textBox2.Text == "ON")
             {
+                // An empty run, rate or amount box, as the reset at the end leaves the run box, is
+                // refused here, before any of the boxes is converted to a number.
+                if (txtrun.Text == "" || txtrate.Text == "" || txtbhav.Text == "")
+                {
+                    MessageBox.Show("0 values can not be inputed");
+                    return;
+                }
                 // ON/ON path: the same share split as ON/OFF, with third-party commission added to
                 // each K or L row after scaling. + and - rows get no commission.
                 getparty(cmbparty.Text, ModelNew.globalComp_ID, ModelNew.globalUser_ID);
@@ -3345,6 +3366,13 @@ namespace Account
             }
             else if (textBox1.Text == "OFF" && textBox2.Text == "ON")
             {
+                // An empty run, rate or amount box, as the reset at the end leaves the run box, is
+                // refused here, before any of the boxes is converted to a number.
+                if (txtrun.Text == "" || txtrate.Text == "" || txtbhav.Text == "")
+                {
+                    MessageBox.Show("0 values can not be inputed");
+                    return;
+                }
                 // OFF/ON path: one row for the party with the full amount and commission on K and
                 // L. No partner fields are read.
                 getparty(cmbparty.Text, ModelNew.globalComp_ID, ModelNew.globalUser_ID);
