@@ -30,8 +30,9 @@ namespace Account
         /// ModelNew.globaleditid chooses between adding a new row and saving over an existing id.
         /// Every path builds a row text, splits it back into tokens and computes win and loss from
         /// those tokens, so the text layout and the token indexes must change together. The handler
-        /// is async void: while a save is awaited the form keeps handling input, so the boxes can
-        /// change and the button can be clicked again before the remaining blocks run.
+        /// is async void: while a save is awaited savesession keeps the form from taking input, so
+        /// the boxes cannot change and the button cannot be clicked again before the remaining
+        /// blocks run.
         /// </summary>
         private async void button2_Click(Object sender, EventArgs e)
         {
@@ -240,10 +241,10 @@ namespace Account
                     sessionentry.evid = ModelNew.globaleventno;
 
                     list.Add(sessionentry);
-                    // The await hands control back to the message loop until the save completes.
-                    // The boxes and globals read by later blocks may change in the meantime, and a
-                    // second click starts another run of this handler. The refresh on the next
-                    // line runs only after this save has finished.
+                    // The await hands control back to the message loop until the save completes,
+                    // with the form taking no input meanwhile, so no second run of this handler
+                    // starts and the boxes keep their text. The refresh on the next line runs only
+                    // after this save has finished.
                     var sty = await savesession(list);
 
                     // The refresh uses the same event, user and company ids as the entry just
@@ -3810,10 +3811,20 @@ namespace Account
             ModelNew.globalthpartycomm2 = Convert.ToDouble(p.th_party_comm_one_two);
         }
 
+        // The screen takes no input while the list is saving, so a second click on Save, a changed
+        // box or a double-clicked row cannot reach the share blocks of button2_Click still to run.
         private async Task<responcebody> savesession(List<sessionentry> list)
         {
-            HttpResponseMessage res = await client.PostAsync("session/save", new StringContent(JsonConvert.SerializeObject(list), Encoding.UTF8, "application/json"));
-            return JsonConvert.DeserializeObject<responcebody>(await res.Content.ReadAsStringAsync());
+            Enabled = false;
+            try
+            {
+                HttpResponseMessage res = await client.PostAsync("session/save", new StringContent(JsonConvert.SerializeObject(list), Encoding.UTF8, "application/json"));
+                return JsonConvert.DeserializeObject<responcebody>(await res.Content.ReadAsStringAsync());
+            }
+            finally
+            {
+                Enabled = true;
+            }
         }
 
         // Lists the party's own entries (PartyEntry "") of the event, each row keeping its entry id in Tag.
