@@ -16,6 +16,9 @@ namespace Account
     {
         static readonly HttpClient client = new HttpClient { BaseAddress = new Uri(ConfigurationManager.AppSettings["apiurl"]) };
 
+        // The row text of the entry loaded for editing, which its partner shares were saved with.
+        string editsodacd = "";
+
         public frmupdownentry()
         {
             InitializeComponent();
@@ -436,6 +439,9 @@ namespace Account
                 // partner1 percent, and a partner2 row gets the partner2 percent. The partner
                 // fields are read right after getparty returns, so by then they must describe
                 // cmbparty's party.
+                // The party's share block clears globaleditid once it has saved; the partner share
+                // blocks go by editid, taken here, so that an edit saves over their shares too.
+                string editid = ModelNew.globaleditid;
                 getparty(cmbparty.Text, ModelNew.globalComp_ID, ModelNew.globalUser_ID);
                 if (ModelNew.globalpartypartner1 != "")
                 {
@@ -790,7 +796,7 @@ namespace Account
                         getentry(ModelNew.globaleventno);
                     }
                     // Saves the partner1 share as a separate row, flagged with PartyEntry "Y".
-                    if (ModelNew.globaleditid == "")
+                    if (editid == "")
                     {
                         double win = 0;
                         double loss = 0;
@@ -1032,8 +1038,9 @@ namespace Account
 
                         List<sessionentry> list = new List<sessionentry>();
                         sessionentry sessionentry = new sessionentry();
-                        // The id comes from globaleditid, so this save goes to an existing entry.
-                        sessionentry.id = Convert.ToInt32(ModelNew.globaleditid);
+                        // The edited entry's partner1 share keeps its own id, found by its row
+                        // text and party, so this save goes to that share.
+                        sessionentry.id = getshareid(cmbparty.Text);
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
                         string st = "";
@@ -1465,7 +1472,7 @@ namespace Account
                     // The partner2 percent is parsed the same way as partner1; for example "20"
                     // gives spar 20.
                     spar = Convert.ToDouble(ModelNew.globalpartypartner2);
-                    if (ModelNew.globaleditid == "")
+                    if (editid == "")
                     {
                         double win = 0;
                         double loss = 0;
@@ -1636,7 +1643,7 @@ namespace Account
                     else
                     {
                         // Edit path for the partner2 share: the text comes from textBox3 and the
-                        // boxes, and the id from globaleditid.
+                        // boxes, and the id from getshareid.
                         double win = 0;
                         double loss = 0;
 
@@ -1709,8 +1716,9 @@ namespace Account
 
                         List<sessionentry> list = new List<sessionentry>();
                         sessionentry sessionentry = new sessionentry();
-                        // The existing id is kept, so this save targets that entry.
-                        sessionentry.id = Convert.ToInt32(ModelNew.globaleditid);
+                        // The edited entry's partner2 share keeps its own id, found by its row
+                        // text and party, so this save targets that share.
+                        sessionentry.id = getshareid(ModelNew.globalpartypartnername2);
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
                         string st = "";
@@ -1812,6 +1820,9 @@ namespace Account
                 }
                 // ON/ON path: the same share split as ON/OFF, with third-party commission added to
                 // each K or L row after scaling. + and - rows get no commission.
+                // The party's share block clears globaleditid once it has saved; the partner share
+                // blocks go by editid, taken here, so that an edit saves over their shares too.
+                string editid = ModelNew.globaleditid;
                 getparty(cmbparty.Text, ModelNew.globalComp_ID, ModelNew.globalUser_ID);
 
                 // Both commission percents are read once, right after getparty. A value of 0 skips
@@ -2229,7 +2240,7 @@ namespace Account
                         getentry(ModelNew.globaleventno);
                     }
                     // Saves the partner1 share with commission, flagged with PartyEntry "Y".
-                    if (ModelNew.globaleditid == "")
+                    if (editid == "")
                     {
                         double win = 0;
                         double loss = 0;
@@ -2489,7 +2500,9 @@ namespace Account
 
                         List<sessionentry> list = new List<sessionentry>();
                         sessionentry sessionentry = new sessionentry();
-                        sessionentry.id = Convert.ToInt32(ModelNew.globaleditid);
+                        // The edited entry's partner1 share keeps its own id, found by its row
+                        // text and party.
+                        sessionentry.id = getshareid(cmbparty.Text);
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
                         string st = "";
@@ -2990,7 +3003,7 @@ namespace Account
                 {
                     double spar = 0;
                     spar = Convert.ToDouble(ModelNew.globalpartypartner2);
-                    if (ModelNew.globaleditid == "")
+                    if (editid == "")
                     {
                         double win = 0;
                         double loss = 0;
@@ -3253,7 +3266,9 @@ namespace Account
 
                         List<sessionentry> list = new List<sessionentry>();
                         sessionentry sessionentry = new sessionentry();
-                        sessionentry.id = Convert.ToInt32(ModelNew.globaleditid);
+                        // The edited entry's partner2 share keeps its own id, found by its row
+                        // text and party.
+                        sessionentry.id = getshareid(ModelNew.globalpartypartnername2);
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
                         string st = "";
@@ -3790,6 +3805,7 @@ namespace Account
             }
             var words = dataGridView1.Rows[e.RowIndex].Cells[0].Value.ToString().Split(new[] { ' ' }, 8);
             ModelNew.globaleditid = dataGridView1.Rows[e.RowIndex].Tag.ToString();
+            editsodacd = dataGridView1.Rows[e.RowIndex].Cells[0].Value.ToString();
             textBox3.Text = words[0];
             txtrun.Text = words[1];
             cmbbettype.Text = words[3];
@@ -3825,6 +3841,15 @@ namespace Account
             {
                 Enabled = true;
             }
+        }
+
+        // The id of the stored partner share (PartyEntry "Y") of the entry loaded for editing that is
+        // booked to this party, or 0, which adds the share, where the entry has none.
+        private int getshareid(string party)
+        {
+            string json = client.GetStringAsync("session/list?evid=" + Uri.EscapeDataString(ModelNew.globaleventno) + "&comp=" + ModelNew.globalComp_ID + "&user=" + ModelNew.globalUser_ID).Result;
+            sessionentry share = JsonConvert.DeserializeObject<List<sessionentry>>(json).Find(s => s.PartyEntry == "Y" && s.sodacd == editsodacd && s.party == party);
+            return share == null ? 0 : share.id;
         }
 
         // Lists the party's own entries (PartyEntry "") of the event, each row keeping its entry id in Tag.
