@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Drawing.Imaging;
 using System.Data;
+using System.Globalization;
 using System.Configuration;
 using System.Net.Http;
 using System.Text;
@@ -127,11 +128,13 @@ namespace Account
                         i = i + 1;
                     }
                     int j = i;
+                    // C2 formats in the current culture; stripping that culture's currency symbol
+                    // (₹ in en-IN) leaves the number as Convert.ToDouble reads it back below.
                     string ra = string.Format("{0:C2}", Convert.ToDouble(txtrate.Text));
                     string bh = string.Format("{0:C2}", Convert.ToDouble(txtbhav.Text));
-                    ra = ra.Replace("₹", "");
+                    ra = ra.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                     ra = ra.Trim();
-                    bh = bh.Replace("₹", "");
+                    bh = bh.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                     bh = bh.Trim();
                     // Row text layout, with one space between tokens: number, run, "/", bet type,
                     // amount, "X", rate, party. For example, row 5, run 45, type K, amount 500,
@@ -328,9 +331,9 @@ namespace Account
                     int j = i;
                     string ra = string.Format("{0:C2}", Convert.ToDouble(txtrate.Text));
                     string bh = string.Format("{0:C2}", Convert.ToDouble(txtbhav.Text));
-                    ra = ra.Replace("₹", "");
+                    ra = ra.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                     ra = ra.Trim();
-                    bh = bh.Replace("₹", "");
+                    bh = bh.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                     bh = bh.Trim();
                     // In edit mode the leading number comes from textBox3, and the text is split
                     // directly rather than read back from a grid row.
@@ -514,9 +517,9 @@ namespace Account
                         int j = i;
                         string ra = string.Format("{0:C2}", Convert.ToDouble(txtrate.Text));
                         string bh = string.Format("{0:C2}", Convert.ToDouble(txtbhav.Text));
-                        ra = ra.Replace("₹", "");
+                        ra = ra.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         ra = ra.Trim();
-                        bh = bh.Replace("₹", "");
+                        bh = bh.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         bh = bh.Trim();
                         string sodacode = j.ToString() + " " + txtrun.Text + " / " + cmbbettype.Text + " " + bh + " X " + ra + " " + cmbparty.Text;
 
@@ -692,9 +695,9 @@ namespace Account
                         int j = i;
                         string ra = string.Format("{0:C2}", Convert.ToDouble(txtrate.Text));
                         string bh = string.Format("{0:C2}", Convert.ToDouble(txtbhav.Text));
-                        ra = ra.Replace("₹", "");
+                        ra = ra.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         ra = ra.Trim();
-                        bh = bh.Replace("₹", "");
+                        bh = bh.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         bh = bh.Trim();
                         string sodacode = textBox3.Text + " " + txtrun.Text + " / " + cmbbettype.Text + " " + bh + " X " + ra + " " + cmbparty.Text;
 
@@ -859,9 +862,9 @@ namespace Account
                         int j = i;
                         string ra = string.Format("{0:C2}", Convert.ToDouble(txtrate.Text));
                         string bh = string.Format("{0:C2}", Convert.ToDouble(txtbhav.Text));
-                        ra = ra.Replace("₹", "");
+                        ra = ra.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         ra = ra.Trim();
-                        bh = bh.Replace("₹", "");
+                        bh = bh.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         bh = bh.Trim();
                         string sodacode = j.ToString() + " " + txtrun.Text + " / " + cmbbettype.Text + " " + bh + " X " + ra + " " + cmbparty.Text;
 
@@ -1027,9 +1030,9 @@ namespace Account
                         int j = i;
                         string ra = string.Format("{0:C2}", Convert.ToDouble(txtrate.Text));
                         string bh = string.Format("{0:C2}", Convert.ToDouble(txtbhav.Text));
-                        ra = ra.Replace("₹", "");
+                        ra = ra.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         ra = ra.Trim();
-                        bh = bh.Replace("₹", "");
+                        bh = bh.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         bh = bh.Trim();
                         string sodacode = textBox3.Text + " " + txtrun.Text + " / " + cmbbettype.Text + " " + bh + " X " + ra + " " + cmbparty.Text;
 
@@ -1194,9 +1197,9 @@ namespace Account
                         int j = i;
                         string ra = string.Format("{0:C2}", Convert.ToDouble(txtrate.Text));
                         string bh = string.Format("{0:C2}", Convert.ToDouble(txtbhav.Text));
-                        ra = ra.Replace("₹", "");
+                        ra = ra.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         ra = ra.Trim();
-                        bh = bh.Replace("₹", "");
+                        bh = bh.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         bh = bh.Trim();
                         string sodacode = j.ToString() + " " + txtrun.Text + " / " + cmbbettype.Text + " " + bh + " X " + ra + " " + cmbparty.Text;
 
@@ -1363,9 +1366,9 @@ namespace Account
                         int j = i;
                         string ra = string.Format("{0:C2}", Convert.ToDouble(txtrate.Text));
                         string bh = string.Format("{0:C2}", Convert.ToDouble(txtbhav.Text));
-                        ra = ra.Replace("₹", "");
+                        ra = ra.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         ra = ra.Trim();
-                        bh = bh.Replace("₹", "");
+                        bh = bh.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         bh = bh.Trim();
                         string sodacode = textBox3.Text + " " + txtrun.Text + " / " + cmbbettype.Text + " " + bh + " X " + ra + " " + cmbparty.Text;
 
@@ -1535,9 +1538,9 @@ namespace Account
                         int j = i;
                         string ra = string.Format("{0:C2}", Convert.ToDouble(txtrate.Text));
                         string bh = string.Format("{0:C2}", Convert.ToDouble(txtbhav.Text));
-                        ra = ra.Replace("₹", "");
+                        ra = ra.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         ra = ra.Trim();
-                        bh = bh.Replace("₹", "");
+                        bh = bh.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         bh = bh.Trim();
                         string sodacode = j.ToString() + " " + txtrun.Text + " / " + cmbbettype.Text + " " + bh + " X " + ra + " " + cmbparty.Text;
 
@@ -1705,9 +1708,9 @@ namespace Account
                         int j = i;
                         string ra = string.Format("{0:C2}", Convert.ToDouble(txtrate.Text));
                         string bh = string.Format("{0:C2}", Convert.ToDouble(txtbhav.Text));
-                        ra = ra.Replace("₹", "");
+                        ra = ra.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         ra = ra.Trim();
-                        bh = bh.Replace("₹", "");
+                        bh = bh.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         bh = bh.Trim();
                         string sodacode = textBox3.Text + " " + txtrun.Text + " / " + cmbbettype.Text + " " + bh + " X " + ra + " " + cmbparty.Text;
 
@@ -1906,9 +1909,9 @@ namespace Account
                         int j = i;
                         string ra = string.Format("{0:C2}", Convert.ToDouble(txtrate.Text));
                         string bh = string.Format("{0:C2}", Convert.ToDouble(txtbhav.Text));
-                        ra = ra.Replace("₹", "");
+                        ra = ra.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         ra = ra.Trim();
-                        bh = bh.Replace("₹", "");
+                        bh = bh.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         bh = bh.Trim();
                         string sodacode = j.ToString() + " " + txtrun.Text + " / " + cmbbettype.Text + " " + bh + " X " + ra + " " + cmbparty.Text;
 
@@ -2111,9 +2114,9 @@ namespace Account
                         int j = i;
                         string ra = string.Format("{0:C2}", Convert.ToDouble(txtrate.Text));
                         string bh = string.Format("{0:C2}", Convert.ToDouble(txtbhav.Text));
-                        ra = ra.Replace("₹", "");
+                        ra = ra.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         ra = ra.Trim();
-                        bh = bh.Replace("₹", "");
+                        bh = bh.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         bh = bh.Trim();
                         string sodacode = textBox3.Text + " " + txtrun.Text + " / " + cmbbettype.Text + " " + bh + " X " + ra + " " + cmbparty.Text;
 
@@ -2303,9 +2306,9 @@ namespace Account
                         int j = i;
                         string ra = string.Format("{0:C2}", Convert.ToDouble(txtrate.Text));
                         string bh = string.Format("{0:C2}", Convert.ToDouble(txtbhav.Text));
-                        ra = ra.Replace("₹", "");
+                        ra = ra.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         ra = ra.Trim();
-                        bh = bh.Replace("₹", "");
+                        bh = bh.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         bh = bh.Trim();
                         string sodacode = j.ToString() + " " + txtrun.Text + " / " + cmbbettype.Text + " " + bh + " X " + ra + " " + cmbparty.Text;
 
@@ -2489,9 +2492,9 @@ namespace Account
                         int j = i;
                         string ra = string.Format("{0:C2}", Convert.ToDouble(txtrate.Text));
                         string bh = string.Format("{0:C2}", Convert.ToDouble(txtbhav.Text));
-                        ra = ra.Replace("₹", "");
+                        ra = ra.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         ra = ra.Trim();
-                        bh = bh.Replace("₹", "");
+                        bh = bh.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         bh = bh.Trim();
                         string sodacode = textBox3.Text + " " + txtrun.Text + " / " + cmbbettype.Text + " " + bh + " X " + ra + " " + cmbparty.Text;
 
@@ -2679,9 +2682,9 @@ namespace Account
                         int j = i;
                         string ra = string.Format("{0:C2}", Convert.ToDouble(txtrate.Text));
                         string bh = string.Format("{0:C2}", Convert.ToDouble(txtbhav.Text));
-                        ra = ra.Replace("₹", "");
+                        ra = ra.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         ra = ra.Trim();
-                        bh = bh.Replace("₹", "");
+                        bh = bh.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         bh = bh.Trim();
                         string sodacode = j.ToString() + " " + txtrun.Text + " / " + cmbbettype.Text + " " + bh + " X " + ra + " " + cmbparty.Text;
 
@@ -2872,9 +2875,9 @@ namespace Account
                         int j = i;
                         string ra = string.Format("{0:C2}", Convert.ToDouble(txtrate.Text));
                         string bh = string.Format("{0:C2}", Convert.ToDouble(txtbhav.Text));
-                        ra = ra.Replace("₹", "");
+                        ra = ra.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         ra = ra.Trim();
-                        bh = bh.Replace("₹", "");
+                        bh = bh.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         bh = bh.Trim();
                         string sodacode = textBox3.Text + " " + txtrun.Text + " / " + cmbbettype.Text + " " + bh + " X " + ra + " " + cmbparty.Text;
 
@@ -3066,9 +3069,9 @@ namespace Account
                         int j = i;
                         string ra = string.Format("{0:C2}", Convert.ToDouble(txtrate.Text));
                         string bh = string.Format("{0:C2}", Convert.ToDouble(txtbhav.Text));
-                        ra = ra.Replace("₹", "");
+                        ra = ra.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         ra = ra.Trim();
-                        bh = bh.Replace("₹", "");
+                        bh = bh.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         bh = bh.Trim();
                         string sodacode = j.ToString() + " " + txtrun.Text + " / " + cmbbettype.Text + " " + bh + " X " + ra + " " + cmbparty.Text;
 
@@ -3255,9 +3258,9 @@ namespace Account
                         int j = i;
                         string ra = string.Format("{0:C2}", Convert.ToDouble(txtrate.Text));
                         string bh = string.Format("{0:C2}", Convert.ToDouble(txtbhav.Text));
-                        ra = ra.Replace("₹", "");
+                        ra = ra.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         ra = ra.Trim();
-                        bh = bh.Replace("₹", "");
+                        bh = bh.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                         bh = bh.Trim();
                         string sodacode = textBox3.Text + " " + txtrun.Text + " / " + cmbbettype.Text + " " + bh + " X " + ra + " " + cmbparty.Text;
 
@@ -3465,9 +3468,9 @@ namespace Account
                     int j = i;
                     string ra = string.Format("{0:C2}", Convert.ToDouble(txtrate.Text));
                     string bh = string.Format("{0:C2}", Convert.ToDouble(txtbhav.Text));
-                    ra = ra.Replace("₹", "");
+                    ra = ra.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                     ra = ra.Trim();
-                    bh = bh.Replace("₹", "");
+                    bh = bh.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                     bh = bh.Trim();
                     string sodacode = j.ToString() + " " + txtrun.Text + " / " + cmbbettype.Text + " " + bh + " X " + ra + " " + cmbparty.Text;
 
@@ -3653,9 +3656,9 @@ namespace Account
                     int j = i;
                     string ra = string.Format("{0:C2}", Convert.ToDouble(txtrate.Text));
                     string bh = string.Format("{0:C2}", Convert.ToDouble(txtbhav.Text));
-                    ra = ra.Replace("₹", "");
+                    ra = ra.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                     ra = ra.Trim();
-                    bh = bh.Replace("₹", "");
+                    bh = bh.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "");
                     bh = bh.Trim();
                     // The leading number comes from textBox3, as on the other edit paths.
                     string sodacode = textBox3.Text + " " + txtrun.Text + " / " + cmbbettype.Text + " " + bh + " X " + ra + " " + cmbparty.Text;
