@@ -143,7 +143,7 @@ namespace Account
                     // and words[7] "P1". A space inside run or bet type shifts every later index.
                     // Convert.ToInt32 accepts leading or trailing blanks in txtrun, and each such
                     // blank adds an empty token. A party name with spaces reaches words[7] only up
-                    // to its first space.
+                    // to its first space, so the party is taken from cmbparty instead.
                     string sodacode = j.ToString() + " " + txtrun.Text + " / " + cmbbettype.Text + " " + bh + " X " + ra + " " + cmbparty.Text;
 
                     // The row is added first because the entry is built by reading this row's text
@@ -225,8 +225,9 @@ namespace Account
                         loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                         sessionentry.Singel = "Y";
                     }
-                    // The party is the first word of the party text, taken from the row.
-                    sessionentry.party = words[7];
+                    // The party is the full party text, as on the other paths; words[7] would hold
+                    // only its first word.
+                    sessionentry.party = cmbparty.Text;
                     sessionentry.win = win;
                     sessionentry.loss = loss;
                     // sodacd stores the full row text, so the saved entry can be split again using
@@ -400,7 +401,7 @@ namespace Account
                         loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                         sessionentry.Singel = "Y";
                     }
-                    sessionentry.party = words[7];
+                    sessionentry.party = cmbparty.Text;
                     sessionentry.win = win;
                     sessionentry.loss = loss;
                     sessionentry.sodacd = sodacode.ToString();
@@ -874,8 +875,8 @@ namespace Account
                         List<sessionentry> list = new List<sessionentry>();
                         // This block adds no grid row of its own. jj points at the last grid row,
                         // which in add mode is the row the party block above has just added. The
-                        // share row therefore copies that row's text, number and party token, and
-                        // this block must run after that one.
+                        // share row therefore copies that row's text and number, and this block must
+                        // run after that one.
                         int jj = dataGridView1.Rows.Count - 1;
                         sessionentry sessionentry = new sessionentry();
                         sessionentry.id = 0;
@@ -945,8 +946,8 @@ namespace Account
                             loss = Convert.ToDouble(loss) * fpar / 100;
                             sessionentry.Singel = "Y";
                         }
-                        // words[7] is the first word of the party text from the row.
-                        sessionentry.party = words[7];
+                        // The full party text, which the row shows after the rate.
+                        sessionentry.party = cmbparty.Text;
                         sessionentry.win = win;
                         sessionentry.loss = loss;
                         sessionentry.sodacd = dataGridView1.Rows[jj].Cells[0].Value.ToString();
@@ -1107,7 +1108,7 @@ namespace Account
                             loss = Convert.ToDouble(loss) * fpar / 100;
                             sessionentry.Singel = "Y";
                         }
-                        sessionentry.party = words[7];
+                        sessionentry.party = cmbparty.Text;
                         sessionentry.win = win;
                         sessionentry.loss = loss;
                         sessionentry.sodacd = sodacode.ToString();
@@ -2409,8 +2410,8 @@ namespace Account
                             loss = Convert.ToDouble(loss) * fpar / 100;
                             sessionentry.Singel = "Y";
                         }
-                        // words[7] is the first word of the party text from the row.
-                        sessionentry.party = words[7];
+                        // The full party text, which the row shows after the rate.
+                        sessionentry.party = cmbparty.Text;
                         sessionentry.win = win;
                         sessionentry.loss = loss;
                         sessionentry.sodacd = dataGridView1.Rows[jj].Cells[0].Value.ToString();
@@ -2593,7 +2594,7 @@ namespace Account
                             loss = Convert.ToDouble(loss) * fpar / 100;
                             sessionentry.Singel = "Y";
                         }
-                        sessionentry.party = words[7];
+                        sessionentry.party = cmbparty.Text;
                         sessionentry.win = win;
                         sessionentry.loss = loss;
                         sessionentry.sodacd = sodacode.ToString();
