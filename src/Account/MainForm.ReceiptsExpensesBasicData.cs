@@ -7,7 +7,7 @@ namespace Account
 {
     public partial class MainForm : UIForm
     {
-        #region 销售发货
+        #region 收款
 
         private static void SetBillParameters(MProc mp, string billno, string cusid, string itmid, string paymethod,
             string linkbillno, string note, string byperson, string bydatetime)
@@ -299,7 +299,7 @@ namespace Account
         #endregion
 
 
-        #region 采购收货
+        #region 支出
 
         private void txtcus4_TextChanged(object sender, EventArgs e)
         {
