@@ -111,7 +111,6 @@ namespace Account
                         return;
                     }
                     txtrate.Text = conpesarate.ToString();
-                    double run = 0;
 
                     dataGridView2.Rows.Clear();
 
@@ -162,22 +161,8 @@ namespace Account
                     // and "B" give "A_B".
                     sessionentry.teventname = label11.Text + "_" + label12.Text;
 
-                    string st = "";
-
-                    double totalteama = 0;
-                    double totalteamb = 0;
-
-
-                    string[] separators3 = { "/" };
-                    var words3 = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators3, StringSplitOptions.None);
                     string[] separators = { " " };
                     var words = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators, StringSplitOptions.None);
-                    string[] separators1 = { "X" };
-                    var words1 = words[1].ToString().Split(separators1, StringSplitOptions.None);
-                    string[] separators2 = { "X" };
-                    var words2 = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators2, StringSplitOptions.None);
-                    string[] separators4 = { " " };
-                    var words4 = words2[1].ToString().Split(separators4, StringSplitOptions.None);
                     // The bet type text is stored as given and selects the formula below. A type
                     // other than K, L, + or - leaves win and loss at 0 and leaves Singel unset.
                     sessionentry.ty = words[3];
@@ -316,7 +301,6 @@ namespace Account
                         return;
                     }
                     txtrate.Text = conpesarate.ToString();
-                    double run = 0;
 
                     dataGridView2.Rows.Clear();
 
@@ -350,22 +334,8 @@ namespace Account
                     sessionentry.id = Convert.ToInt32(ModelNew.globaleditid);
                     sessionentry.teventname = label11.Text + "_" + label12.Text;
 
-                    string st = "";
-
-                    double totalteama = 0;
-                    double totalteamb = 0;
-
-
-                    string[] separators3 = { "/" };
-                    var words3 = sodacode.ToString().Split(separators3, StringSplitOptions.None);
                     string[] separators = { " " };
                     var words = sodacode.ToString().Split(separators, StringSplitOptions.None);
-                    string[] separators1 = { "X" };
-                    var words1 = words[1].ToString().Split(separators1, StringSplitOptions.None);
-                    string[] separators2 = { "X" };
-                    var words2 = sodacode.ToString().Split(separators2, StringSplitOptions.None);
-                    string[] separators4 = { " " };
-                    var words4 = words2[1].ToString().Split(separators4, StringSplitOptions.None);
                     sessionentry.ty = words[3];
                     string typ = words[3].ToString();
                     sessionentry.run = words[1];
@@ -502,7 +472,6 @@ namespace Account
                             return;
                         }
                         txtrate.Text = conpesarate.ToString();
-                        double run = 0;
 
                         dataGridView2.Rows.Clear();
 
@@ -536,22 +505,8 @@ namespace Account
                         sessionentry.id = 0;
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
-                        string st = "";
-
-                        double totalteama = 0;
-                        double totalteamb = 0;
-
-
-                        string[] separators3 = { "/" };
-                        var words3 = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators3, StringSplitOptions.None);
                         string[] separators = { " " };
                         var words = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators, StringSplitOptions.None);
-                        string[] separators1 = { "X" };
-                        var words1 = words[1].ToString().Split(separators1, StringSplitOptions.None);
-                        string[] separators2 = { "X" };
-                        var words2 = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators2, StringSplitOptions.None);
-                        string[] separators4 = { " " };
-                        var words4 = words2[1].ToString().Split(separators4, StringSplitOptions.None);
                         sessionentry.ty = words[3];
                         string typ = words[3].ToString();
                         sessionentry.run = words[1];
@@ -680,7 +635,6 @@ namespace Account
                             return;
                         }
                         txtrate.Text = conpesarate.ToString();
-                        double run = 0;
 
                         dataGridView2.Rows.Clear();
 
@@ -712,22 +666,8 @@ namespace Account
                         sessionentry.id = Convert.ToInt32(ModelNew.globaleditid);
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
-                        string st = "";
-
-                        double totalteama = 0;
-                        double totalteamb = 0;
-
-
-                        string[] separators3 = { "/" };
-                        var words3 = sodacode.ToString().Split(separators3, StringSplitOptions.None);
                         string[] separators = { " " };
                         var words = sodacode.ToString().Split(separators, StringSplitOptions.None);
-                        string[] separators1 = { "X" };
-                        var words1 = words[1].ToString().Split(separators1, StringSplitOptions.None);
-                        string[] separators2 = { "X" };
-                        var words2 = sodacode.ToString().Split(separators2, StringSplitOptions.None);
-                        string[] separators4 = { " " };
-                        var words4 = words2[1].ToString().Split(separators4, StringSplitOptions.None);
                         sessionentry.ty = words[3];
                         string typ = words[3].ToString();
                         sessionentry.run = words[1];
@@ -847,7 +787,6 @@ namespace Account
                             return;
                         }
                         txtrate.Text = conpesarate.ToString();
-                        double run = 0;
 
                         dataGridView2.Rows.Clear();
 
@@ -882,22 +821,8 @@ namespace Account
                         sessionentry.id = 0;
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
-                        string st = "";
-
-                        double totalteama = 0;
-                        double totalteamb = 0;
-
-
-                        string[] separators3 = { "/" };
-                        var words3 = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators3, StringSplitOptions.None);
                         string[] separators = { " " };
                         var words = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators, StringSplitOptions.None);
-                        string[] separators1 = { "X" };
-                        var words1 = words[1].ToString().Split(separators1, StringSplitOptions.None);
-                        string[] separators2 = { "X" };
-                        var words2 = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators2, StringSplitOptions.None);
-                        string[] separators4 = { " " };
-                        var words4 = words2[1].ToString().Split(separators4, StringSplitOptions.None);
                         sessionentry.ty = words[3];
                         string typ = words[3].ToString();
                         sessionentry.run = words[1];
@@ -1015,7 +940,6 @@ namespace Account
                             return;
                         }
                         txtrate.Text = conpesarate.ToString();
-                        double run = 0;
 
                         dataGridView2.Rows.Clear();
 
@@ -1047,22 +971,8 @@ namespace Account
                         sessionentry.id = getshareid(cmbparty.Text);
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
-                        string st = "";
-
-                        double totalteama = 0;
-                        double totalteamb = 0;
-
-
-                        string[] separators3 = { "/" };
-                        var words3 = sodacode.ToString().Split(separators3, StringSplitOptions.None);
                         string[] separators = { " " };
                         var words = sodacode.ToString().Split(separators, StringSplitOptions.None);
-                        string[] separators1 = { "X" };
-                        var words1 = words[1].ToString().Split(separators1, StringSplitOptions.None);
-                        string[] separators2 = { "X" };
-                        var words2 = sodacode.ToString().Split(separators2, StringSplitOptions.None);
-                        string[] separators4 = { " " };
-                        var words4 = words2[1].ToString().Split(separators4, StringSplitOptions.None);
                         sessionentry.ty = words[3];
                         string typ = words[3].ToString();
                         sessionentry.run = words[1];
@@ -1182,7 +1092,6 @@ namespace Account
                             return;
                         }
                         txtrate.Text = conpesarate.ToString();
-                        double run = 0;
 
                         dataGridView2.Rows.Clear();
 
@@ -1214,22 +1123,8 @@ namespace Account
                         sessionentry.id = 0;
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
-                        string st = "";
-
-                        double totalteama = 0;
-                        double totalteamb = 0;
-
-
-                        string[] separators3 = { "/" };
-                        var words3 = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators3, StringSplitOptions.None);
                         string[] separators = { " " };
                         var words = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators, StringSplitOptions.None);
-                        string[] separators1 = { "X" };
-                        var words1 = words[1].ToString().Split(separators1, StringSplitOptions.None);
-                        string[] separators2 = { "X" };
-                        var words2 = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators2, StringSplitOptions.None);
-                        string[] separators4 = { " " };
-                        var words4 = words2[1].ToString().Split(separators4, StringSplitOptions.None);
                         sessionentry.ty = words[3];
                         string typ = words[3].ToString();
                         sessionentry.run = words[1];
@@ -1351,7 +1246,6 @@ namespace Account
                             return;
                         }
                         txtrate.Text = conpesarate.ToString();
-                        double run = 0;
 
                         dataGridView2.Rows.Clear();
 
@@ -1381,22 +1275,8 @@ namespace Account
                         sessionentry.id = Convert.ToInt32(ModelNew.globaleditid);
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
-                        string st = "";
-
-                        double totalteama = 0;
-                        double totalteamb = 0;
-
-
-                        string[] separators3 = { "/" };
-                        var words3 = sodacode.ToString().Split(separators3, StringSplitOptions.None);
                         string[] separators = { " " };
                         var words = sodacode.ToString().Split(separators, StringSplitOptions.None);
-                        string[] separators1 = { "X" };
-                        var words1 = words[1].ToString().Split(separators1, StringSplitOptions.None);
-                        string[] separators2 = { "X" };
-                        var words2 = sodacode.ToString().Split(separators2, StringSplitOptions.None);
-                        string[] separators4 = { " " };
-                        var words4 = words2[1].ToString().Split(separators4, StringSplitOptions.None);
                         sessionentry.ty = words[3];
                         string typ = words[3].ToString();
                         sessionentry.run = words[1];
@@ -1523,7 +1403,6 @@ namespace Account
                             return;
                         }
                         txtrate.Text = conpesarate.ToString();
-                        double run = 0;
 
                         dataGridView2.Rows.Clear();
 
@@ -1557,22 +1436,8 @@ namespace Account
                         sessionentry.id = 0;
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
-                        string st = "";
-
-                        double totalteama = 0;
-                        double totalteamb = 0;
-
-
-                        string[] separators3 = { "/" };
-                        var words3 = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators3, StringSplitOptions.None);
                         string[] separators = { " " };
                         var words = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators, StringSplitOptions.None);
-                        string[] separators1 = { "X" };
-                        var words1 = words[1].ToString().Split(separators1, StringSplitOptions.None);
-                        string[] separators2 = { "X" };
-                        var words2 = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators2, StringSplitOptions.None);
-                        string[] separators4 = { " " };
-                        var words4 = words2[1].ToString().Split(separators4, StringSplitOptions.None);
                         sessionentry.ty = words[3];
                         string typ = words[3].ToString();
                         sessionentry.run = words[1];
@@ -1584,7 +1449,6 @@ namespace Account
                         // multipy by back userinputed rate
                         if (typ == "K")
                         {
-                            double nval = 0;
                             win = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             // The partner2 row gets spar percent of the base. With spar 20 and
@@ -1608,7 +1472,6 @@ namespace Account
                         {
                             // + with spar 20 gives win 0 and loss 1000.
                             win = (Convert.ToDouble(0));
-                            double nval = 0;
                             loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * spar / 100;
                             loss = Convert.ToDouble(loss) * spar / 100;
@@ -1617,7 +1480,6 @@ namespace Account
                         else if (typ == "-")
                         {
                             win = (Convert.ToDouble(0));
-                            double nval = 0;
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * spar / 100;
                             loss = Convert.ToDouble(loss) * spar / 100;
@@ -1693,7 +1555,6 @@ namespace Account
                             return;
                         }
                         txtrate.Text = conpesarate.ToString();
-                        double run = 0;
 
                         dataGridView2.Rows.Clear();
 
@@ -1725,22 +1586,8 @@ namespace Account
                         sessionentry.id = getshareid(ModelNew.globalpartypartnername2);
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
-                        string st = "";
-
-                        double totalteama = 0;
-                        double totalteamb = 0;
-
-
-                        string[] separators3 = { "/" };
-                        var words3 = sodacode.ToString().Split(separators3, StringSplitOptions.None);
                         string[] separators = { " " };
                         var words = sodacode.ToString().Split(separators, StringSplitOptions.None);
-                        string[] separators1 = { "X" };
-                        var words1 = words[1].ToString().Split(separators1, StringSplitOptions.None);
-                        string[] separators2 = { "X" };
-                        var words2 = sodacode.ToString().Split(separators2, StringSplitOptions.None);
-                        string[] separators4 = { " " };
-                        var words4 = words2[1].ToString().Split(separators4, StringSplitOptions.None);
                         sessionentry.ty = words[3];
                         string typ = words[3].ToString();
                         sessionentry.run = words[1];
@@ -1752,7 +1599,6 @@ namespace Account
                         // multipy by back userinputed rate
                         if (typ == "K")
                         {
-                            double nval = 0;
                             win = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             // For K with spar 20 and base 5000, this gives win 1000 and loss
@@ -1764,7 +1610,6 @@ namespace Account
                         }
                         else if (typ == "L")
                         {
-                            double nval = 0;
                             win = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * spar / 100;
@@ -1774,7 +1619,6 @@ namespace Account
                         }
                         else if (typ == "+")
                         {
-                            double nval = 0;
                             win = (Convert.ToDouble(0));
                             loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * spar / 100;
@@ -1783,7 +1627,6 @@ namespace Account
                         }
                         else if (typ == "-")
                         {
-                            double nval = 0;
                             win = (Convert.ToDouble(0));
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * spar / 100;
@@ -1894,7 +1737,6 @@ namespace Account
                             return;
                         }
                         txtrate.Text = conpesarate.ToString();
-                        double run = 0;
 
                         dataGridView2.Rows.Clear();
 
@@ -1926,22 +1768,8 @@ namespace Account
                         sessionentry.id = 0;
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
-                        string st = "";
-
-                        double totalteama = 0;
-                        double totalteamb = 0;
-
-
-                        string[] separators3 = { "/" };
-                        var words3 = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators3, StringSplitOptions.None);
                         string[] separators = { " " };
                         var words = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators, StringSplitOptions.None);
-                        string[] separators1 = { "X" };
-                        var words1 = words[1].ToString().Split(separators1, StringSplitOptions.None);
-                        string[] separators2 = { "X" };
-                        var words2 = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators2, StringSplitOptions.None);
-                        string[] separators4 = { " " };
-                        var words4 = words2[1].ToString().Split(separators4, StringSplitOptions.None);
                         sessionentry.ty = words[3];
                         string typ = words[3].ToString();
                         sessionentry.run = words[1];
@@ -2099,7 +1927,6 @@ namespace Account
                             return;
                         }
                         txtrate.Text = conpesarate.ToString();
-                        double run = 0;
 
                         dataGridView2.Rows.Clear();
 
@@ -2129,22 +1956,8 @@ namespace Account
                         sessionentry.id = Convert.ToInt32(ModelNew.globaleditid);
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
-                        string st = "";
-
-                        double totalteama = 0;
-                        double totalteamb = 0;
-
-
-                        string[] separators3 = { "/" };
-                        var words3 = sodacode.ToString().Split(separators3, StringSplitOptions.None);
                         string[] separators = { " " };
                         var words = sodacode.ToString().Split(separators, StringSplitOptions.None);
-                        string[] separators1 = { "X" };
-                        var words1 = words[1].ToString().Split(separators1, StringSplitOptions.None);
-                        string[] separators2 = { "X" };
-                        var words2 = sodacode.ToString().Split(separators2, StringSplitOptions.None);
-                        string[] separators4 = { " " };
-                        var words4 = words2[1].ToString().Split(separators4, StringSplitOptions.None);
                         sessionentry.ty = words[3];
                         string typ = words[3].ToString();
                         sessionentry.run = words[1];
@@ -2291,7 +2104,6 @@ namespace Account
                             return;
                         }
                         txtrate.Text = conpesarate.ToString();
-                        double run = 0;
 
                         dataGridView2.Rows.Clear();
 
@@ -2322,22 +2134,8 @@ namespace Account
                         sessionentry.id = 0;
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
-                        string st = "";
-
-                        double totalteama = 0;
-                        double totalteamb = 0;
-
-
-                        string[] separators3 = { "/" };
-                        var words3 = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators3, StringSplitOptions.None);
                         string[] separators = { " " };
                         var words = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators, StringSplitOptions.None);
-                        string[] separators1 = { "X" };
-                        var words1 = words[1].ToString().Split(separators1, StringSplitOptions.None);
-                        string[] separators2 = { "X" };
-                        var words2 = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators2, StringSplitOptions.None);
-                        string[] separators4 = { " " };
-                        var words4 = words2[1].ToString().Split(separators4, StringSplitOptions.None);
                         sessionentry.ty = words[3];
                         string typ = words[3].ToString();
                         sessionentry.run = words[1];
@@ -2477,7 +2275,6 @@ namespace Account
                             return;
                         }
                         txtrate.Text = conpesarate.ToString();
-                        double run = 0;
 
                         dataGridView2.Rows.Clear();
 
@@ -2509,22 +2306,8 @@ namespace Account
                         sessionentry.id = getshareid(cmbparty.Text);
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
-                        string st = "";
-
-                        double totalteama = 0;
-                        double totalteamb = 0;
-
-
-                        string[] separators3 = { "/" };
-                        var words3 = sodacode.ToString().Split(separators3, StringSplitOptions.None);
                         string[] separators = { " " };
                         var words = sodacode.ToString().Split(separators, StringSplitOptions.None);
-                        string[] separators1 = { "X" };
-                        var words1 = words[1].ToString().Split(separators1, StringSplitOptions.None);
-                        string[] separators2 = { "X" };
-                        var words2 = sodacode.ToString().Split(separators2, StringSplitOptions.None);
-                        string[] separators4 = { " " };
-                        var words4 = words2[1].ToString().Split(separators4, StringSplitOptions.None);
                         sessionentry.ty = words[3];
                         string typ = words[3].ToString();
                         sessionentry.run = words[1];
@@ -2667,7 +2450,6 @@ namespace Account
                             return;
                         }
                         txtrate.Text = conpesarate.ToString();
-                        double run = 0;
 
                         dataGridView2.Rows.Clear();
 
@@ -2699,22 +2481,8 @@ namespace Account
                         sessionentry.id = 0;
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
-                        string st = "";
-
-                        double totalteama = 0;
-                        double totalteamb = 0;
-
-
-                        string[] separators3 = { "/" };
-                        var words3 = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators3, StringSplitOptions.None);
                         string[] separators = { " " };
                         var words = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators, StringSplitOptions.None);
-                        string[] separators1 = { "X" };
-                        var words1 = words[1].ToString().Split(separators1, StringSplitOptions.None);
-                        string[] separators2 = { "X" };
-                        var words2 = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators2, StringSplitOptions.None);
-                        string[] separators4 = { " " };
-                        var words4 = words2[1].ToString().Split(separators4, StringSplitOptions.None);
                         sessionentry.ty = words[3];
                         string typ = words[3].ToString();
                         sessionentry.run = words[1];
@@ -2860,7 +2628,6 @@ namespace Account
                             return;
                         }
                         txtrate.Text = conpesarate.ToString();
-                        double run = 0;
 
                         dataGridView2.Rows.Clear();
 
@@ -2890,22 +2657,8 @@ namespace Account
                         sessionentry.id = Convert.ToInt32(ModelNew.globaleditid);
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
-                        string st = "";
-
-                        double totalteama = 0;
-                        double totalteamb = 0;
-
-
-                        string[] separators3 = { "/" };
-                        var words3 = sodacode.ToString().Split(separators3, StringSplitOptions.None);
                         string[] separators = { " " };
                         var words = sodacode.ToString().Split(separators, StringSplitOptions.None);
-                        string[] separators1 = { "X" };
-                        var words1 = words[1].ToString().Split(separators1, StringSplitOptions.None);
-                        string[] separators2 = { "X" };
-                        var words2 = sodacode.ToString().Split(separators2, StringSplitOptions.None);
-                        string[] separators4 = { " " };
-                        var words4 = words2[1].ToString().Split(separators4, StringSplitOptions.None);
                         sessionentry.ty = words[3];
                         string typ = words[3].ToString();
                         sessionentry.run = words[1];
@@ -3054,7 +2807,6 @@ namespace Account
                             return;
                         }
                         txtrate.Text = conpesarate.ToString();
-                        double run = 0;
 
                         dataGridView2.Rows.Clear();
 
@@ -3085,22 +2837,8 @@ namespace Account
                         sessionentry.id = 0;
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
-                        string st = "";
-
-                        double totalteama = 0;
-                        double totalteamb = 0;
-
-
-                        string[] separators3 = { "/" };
-                        var words3 = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators3, StringSplitOptions.None);
                         string[] separators = { " " };
                         var words = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators, StringSplitOptions.None);
-                        string[] separators1 = { "X" };
-                        var words1 = words[1].ToString().Split(separators1, StringSplitOptions.None);
-                        string[] separators2 = { "X" };
-                        var words2 = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators2, StringSplitOptions.None);
-                        string[] separators4 = { " " };
-                        var words4 = words2[1].ToString().Split(separators4, StringSplitOptions.None);
                         sessionentry.ty = words[3];
                         string typ = words[3].ToString();
                         sessionentry.run = words[1];
@@ -3113,7 +2851,6 @@ namespace Account
                         // multipy by back userinputed rate
                         if (typ == "K")
                         {
-                            double nval = 0;
                             win = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * spar / 100;
@@ -3161,7 +2898,6 @@ namespace Account
                         else if (typ == "+")
                         {
                             win = (Convert.ToDouble(0));
-                            double nval = 0;
                             loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * spar / 100;
                             loss = Convert.ToDouble(loss) * spar / 100;
@@ -3170,7 +2906,6 @@ namespace Account
                         else if (typ == "-")
                         {
                             win = (Convert.ToDouble(0));
-                            double nval = 0;
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * spar / 100;
                             loss = Convert.ToDouble(loss) * spar / 100;
@@ -3243,7 +2978,6 @@ namespace Account
                             return;
                         }
                         txtrate.Text = conpesarate.ToString();
-                        double run = 0;
 
                         dataGridView2.Rows.Clear();
 
@@ -3275,22 +3009,8 @@ namespace Account
                         sessionentry.id = getshareid(ModelNew.globalpartypartnername2);
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
-                        string st = "";
-
-                        double totalteama = 0;
-                        double totalteamb = 0;
-
-
-                        string[] separators3 = { "/" };
-                        var words3 = sodacode.ToString().Split(separators3, StringSplitOptions.None);
                         string[] separators = { " " };
                         var words = sodacode.ToString().Split(separators, StringSplitOptions.None);
-                        string[] separators1 = { "X" };
-                        var words1 = words[1].ToString().Split(separators1, StringSplitOptions.None);
-                        string[] separators2 = { "X" };
-                        var words2 = sodacode.ToString().Split(separators2, StringSplitOptions.None);
-                        string[] separators4 = { " " };
-                        var words4 = words2[1].ToString().Split(separators4, StringSplitOptions.None);
                         sessionentry.ty = words[3];
                         string typ = words[3].ToString();
                         sessionentry.run = words[1];
@@ -3302,7 +3022,6 @@ namespace Account
                         // multipy by back userinputed rate
                         if (typ == "K")
                         {
-                            double nval = 0;
                             win = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * spar / 100;
@@ -3324,7 +3043,6 @@ namespace Account
                         }
                         else if (typ == "L")
                         {
-                            double nval = 0;
                             win = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * spar / 100;
@@ -3346,7 +3064,6 @@ namespace Account
                         }
                         else if (typ == "+")
                         {
-                            double nval = 0;
                             win = (Convert.ToDouble(0));
                             loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * spar / 100;
@@ -3355,7 +3072,6 @@ namespace Account
                         }
                         else if (typ == "-")
                         {
-                            double nval = 0;
                             win = (Convert.ToDouble(0));
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * spar / 100;
@@ -3404,7 +3120,6 @@ namespace Account
                 double rcom1 = 0;
                 double rcom2 = 0;
 
-               double fpar = 0;
                 // Add path: one grid row and one saved entry for the whole amount.
                 if (ModelNew.globaleditid == "")
                 {
@@ -3453,7 +3168,6 @@ namespace Account
                         return;
                     }
                     txtrate.Text = conpesarate.ToString();
-                    double run = 0;
 
                     dataGridView2.Rows.Clear();
 
@@ -3485,22 +3199,8 @@ namespace Account
                     sessionentry.id = 0;
                     sessionentry.teventname = label11.Text + "_" + label12.Text;
 
-                    string st = "";
-
-                    double totalteama = 0;
-                    double totalteamb = 0;
-
-
-                    string[] separators3 = { "/" };
-                    var words3 = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators3, StringSplitOptions.None);
                     string[] separators = { " " };
                     var words = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators, StringSplitOptions.None);
-                    string[] separators1 = { "X" };
-                    var words1 = words[1].ToString().Split(separators1, StringSplitOptions.None);
-                    string[] separators2 = { "X" };
-                    var words2 = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators2, StringSplitOptions.None);
-                    string[] separators4 = { " " };
-                    var words4 = words2[1].ToString().Split(separators4, StringSplitOptions.None);
                     sessionentry.ty = words[3];
                     string typ = words[3].ToString();
                     sessionentry.run = words[1];
@@ -3512,7 +3212,6 @@ namespace Account
                     // multipy by back userinputed rate
                     if (typ == "K")
                     {
-                        double nval = 0;
                         win = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                         loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                         
@@ -3535,7 +3234,6 @@ namespace Account
                     }
                     else if (typ == "L")
                     {
-                        double nval = 0;
                         win = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                         loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                       
@@ -3560,7 +3258,6 @@ namespace Account
                     {
                         // + and - carry the full base with no commission.
                         win = (Convert.ToDouble(0));
-                        double nval = 0;
                         loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                        
                         sessionentry.Singel = "Y";
@@ -3568,7 +3265,6 @@ namespace Account
                     else if (typ == "-")
                     {
                         win = (Convert.ToDouble(0));
-                        double nval = 0;
                         loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                      
                         sessionentry.Singel = "Y";
@@ -3641,7 +3337,6 @@ namespace Account
                         return;
                     }
                     txtrate.Text = conpesarate.ToString();
-                    double run = 0;
 
                     dataGridView2.Rows.Clear();
 
@@ -3672,22 +3367,8 @@ namespace Account
                     sessionentry.id = Convert.ToInt32(ModelNew.globaleditid);
                     sessionentry.teventname = label11.Text + "_" + label12.Text;
 
-                    string st = "";
-
-                    double totalteama = 0;
-                    double totalteamb = 0;
-
-
-                    string[] separators3 = { "/" };
-                    var words3 = sodacode.ToString().Split(separators3, StringSplitOptions.None);
                     string[] separators = { " " };
                     var words = sodacode.ToString().Split(separators, StringSplitOptions.None);
-                    string[] separators1 = { "X" };
-                    var words1 = words[1].ToString().Split(separators1, StringSplitOptions.None);
-                    string[] separators2 = { "X" };
-                    var words2 = sodacode.ToString().Split(separators2, StringSplitOptions.None);
-                    string[] separators4 = { " " };
-                    var words4 = words2[1].ToString().Split(separators4, StringSplitOptions.None);
                     sessionentry.ty = words[3];
                     string typ = words[3].ToString();
                     sessionentry.run = words[1];
@@ -3699,7 +3380,6 @@ namespace Account
                     // multipy by back userinputed rate
                     if (typ == "K")
                     {
-                        double nval = 0;
                         win = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                         loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                       
@@ -3720,7 +3400,6 @@ namespace Account
                     }
                     else if (typ == "L")
                     {
-                        double nval = 0;
                         win = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                         loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                         
@@ -3741,7 +3420,6 @@ namespace Account
                     }
                     else if (typ == "+")
                     {
-                        double nval = 0;
                         win = (Convert.ToDouble(0));
                         loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                         
@@ -3749,7 +3427,6 @@ namespace Account
                     }
                     else if (typ == "-")
                     {
-                        double nval = 0;
                         win = (Convert.ToDouble(0));
                         loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                        
