@@ -166,7 +166,7 @@ namespace Account
                     // The bet type text is stored as given and selects the formula below. A type
                     // other than K, L, + or - leaves win and loss at 0 and leaves Singel unset.
                     sessionentry.ty = words[3];
-                    string typ = words[3].ToString();
+                    string typ = words[3];
                     sessionentry.run = words[1];
 
                     // The amount is stored in normalised form: "500.00" becomes "500" and
@@ -199,14 +199,14 @@ namespace Account
                     {
                         // + books no win, and loss is the positive base, 5000 in the example.
                         // Singel "Y" marks the + and - types.
-                        win = (Convert.ToDouble(0));
+                        win = 0;
                         loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                         sessionentry.Singel = "Y";
                     }
                     else if (typ == "-")
                     {
                         // - books no win and a loss of -5000 for the same inputs.
-                        win = (Convert.ToDouble(0));
+                        win = 0;
                         loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                         sessionentry.Singel = "Y";
                     }
@@ -222,8 +222,8 @@ namespace Account
                     // with that text.
                     sessionentry.party_comm = textBox1.Text.Trim();
                     sessionentry.th_party_comm = textBox1.Text.Trim();
-                    // createdate is the local machine time; the zero offsets leave it unchanged.
-                    sessionentry.createdate = DateTime.Now.AddHours(0).AddMinutes(0);
+                    // createdate is the local machine time.
+                    sessionentry.createdate = DateTime.Now;
                     sessionentry.tstatus = "W";
                     // The company, user and event ids come from ModelNew and must be set before
                     // this form saves.
@@ -237,7 +237,7 @@ namespace Account
                     // with the form taking no input meanwhile, so no second run of this handler
                     // starts and the boxes keep their text. The refresh on the next line runs only
                     // after this save has finished.
-                    var sty = await savesession(list);
+                    await savesession(list);
 
                     // The refresh uses the same event, user and company ids as the entry just
                     // saved.
@@ -335,9 +335,9 @@ namespace Account
                     sessionentry.teventname = label11.Text + "_" + label12.Text;
 
                     string[] separators = { " " };
-                    var words = sodacode.ToString().Split(separators, StringSplitOptions.None);
+                    var words = sodacode.Split(separators, StringSplitOptions.None);
                     sessionentry.ty = words[3];
-                    string typ = words[3].ToString();
+                    string typ = words[3];
                     sessionentry.run = words[1];
 
                     double r = Convert.ToDouble(words[4]);
@@ -361,23 +361,23 @@ namespace Account
                     }
                     else if (typ == "+")
                     {
-                        win = (Convert.ToDouble(0));
+                        win = 0;
                         loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                         sessionentry.Singel = "Y";
                     }
                     else if (typ == "-")
                     {
-                        win = (Convert.ToDouble(0));
+                        win = 0;
                         loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                         sessionentry.Singel = "Y";
                     }
                     sessionentry.party = cmbparty.Text;
                     sessionentry.win = win;
                     sessionentry.loss = loss;
-                    sessionentry.sodacd = sodacode.ToString();
+                    sessionentry.sodacd = sodacode;
                     sessionentry.party_comm = textBox1.Text.Trim();
                     sessionentry.th_party_comm = textBox1.Text.Trim();
-                    sessionentry.createdate = DateTime.Now.AddHours(0).AddMinutes(0);
+                    sessionentry.createdate = DateTime.Now;
                     sessionentry.tstatus = "W";
                     sessionentry.Comp_ID = ModelNew.globalComp_ID;
                     sessionentry.User_ID = ModelNew.globalUser_ID;
@@ -385,7 +385,7 @@ namespace Account
                     sessionentry.evid = ModelNew.globaleventno;
 
                     list.Add(sessionentry);
-                    var sty = await savesession(list);
+                    await savesession(list);
 
                     getsessionm2m(ModelNew.globaleventno, ModelNew.globalUser_ID, ModelNew.globalComp_ID);
 
@@ -508,7 +508,7 @@ namespace Account
                         string[] separators = { " " };
                         var words = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators, StringSplitOptions.None);
                         sessionentry.ty = words[3];
-                        string typ = words[3].ToString();
+                        string typ = words[3];
                         sessionentry.run = words[1];
 
                         double r = Convert.ToDouble(words[4]);
@@ -545,7 +545,7 @@ namespace Account
                         {
                             // For + the zero win stays zero after scaling, and loss becomes 3500
                             // with fpar 30.
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             double nval = 0;
                             loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             nval = 100 - fpar;
@@ -556,7 +556,7 @@ namespace Account
                         else if (typ == "-")
                         {
                             // For - with fpar 30, loss becomes -3500.
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             double nval = 0;
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             nval = 100 - fpar;
@@ -575,14 +575,14 @@ namespace Account
                         // with that text.
                         sessionentry.party_comm = textBox1.Text.Trim();
                         sessionentry.th_party_comm = textBox1.Text.Trim();
-                        sessionentry.createdate = DateTime.Now.AddHours(0).AddMinutes(0);
+                        sessionentry.createdate = DateTime.Now;
                         sessionentry.tstatus = "W";
                         sessionentry.Comp_ID = ModelNew.globalComp_ID;
                         sessionentry.User_ID = ModelNew.globalUser_ID;
                         sessionentry.evid = ModelNew.globaleventno;
 
                         list.Add(sessionentry);
-                        var sty = await savesession(list);
+                        await savesession(list);
 
                         getsessionm2m(ModelNew.globaleventno, ModelNew.globalUser_ID, ModelNew.globalComp_ID);
                     }
@@ -667,9 +667,9 @@ namespace Account
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
                         string[] separators = { " " };
-                        var words = sodacode.ToString().Split(separators, StringSplitOptions.None);
+                        var words = sodacode.Split(separators, StringSplitOptions.None);
                         sessionentry.ty = words[3];
-                        string typ = words[3].ToString();
+                        string typ = words[3];
                         sessionentry.run = words[1];
 
                         double r = Convert.ToDouble(words[4]);
@@ -702,7 +702,7 @@ namespace Account
                         else if (typ == "+")
                         {
                             double nval = 0;
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             nval = 100 - fpar;
                             win = Convert.ToDouble(win) * nval / 100;
@@ -712,7 +712,7 @@ namespace Account
                         else if (typ == "-")
                         {
                             double nval = 0;
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             nval = 100 - fpar;
                             win = Convert.ToDouble(win) * nval / 100;
@@ -722,17 +722,17 @@ namespace Account
                         sessionentry.party = cmbparty.Text;
                         sessionentry.win = win;
                         sessionentry.loss = loss;
-                        sessionentry.sodacd = sodacode.ToString();
+                        sessionentry.sodacd = sodacode;
                         sessionentry.party_comm = textBox1.Text.Trim();
                         sessionentry.th_party_comm = textBox1.Text.Trim();
-                        sessionentry.createdate = DateTime.Now.AddHours(0).AddMinutes(0);
+                        sessionentry.createdate = DateTime.Now;
                         sessionentry.tstatus = "W";
                         sessionentry.Comp_ID = ModelNew.globalComp_ID;
                         sessionentry.User_ID = ModelNew.globalUser_ID;
                         sessionentry.PartyEntry = "";
                         sessionentry.evid = ModelNew.globaleventno;
                         list.Add(sessionentry);
-                        var sty = await savesession(list);
+                        await savesession(list);
 
                         getsessionm2m(ModelNew.globaleventno, ModelNew.globalUser_ID, ModelNew.globalComp_ID);
                         // Back to add mode once the edited share has been saved.
@@ -824,7 +824,7 @@ namespace Account
                         string[] separators = { " " };
                         var words = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators, StringSplitOptions.None);
                         sessionentry.ty = words[3];
-                        string typ = words[3].ToString();
+                        string typ = words[3];
                         sessionentry.run = words[1];
 
                         double r = Convert.ToDouble(words[4]);
@@ -857,7 +857,7 @@ namespace Account
                         else if (typ == "+")
                         {
                             // + with fpar 30 gives win 0 and loss 1500.
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * fpar / 100;
                             loss = Convert.ToDouble(loss) * fpar / 100;
@@ -865,7 +865,7 @@ namespace Account
                         }
                         else if (typ == "-")
                         {
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * fpar / 100;
                             loss = Convert.ToDouble(loss) * fpar / 100;
@@ -878,7 +878,7 @@ namespace Account
                         sessionentry.sodacd = dataGridView1.Rows[jj].Cells[0].Value.ToString();
                         sessionentry.party_comm = textBox1.Text.Trim();
                         sessionentry.th_party_comm = textBox1.Text.Trim();
-                        sessionentry.createdate = DateTime.Now.AddHours(0).AddMinutes(0);
+                        sessionentry.createdate = DateTime.Now;
                         sessionentry.tstatus = "W";
                         sessionentry.Comp_ID = ModelNew.globalComp_ID;
                         sessionentry.User_ID = ModelNew.globalUser_ID;
@@ -887,7 +887,7 @@ namespace Account
                         sessionentry.evid = ModelNew.globaleventno;
 
                         list.Add(sessionentry);
-                        var sty = await savesession(list);
+                        await savesession(list);
 
                         getsessionm2m(ModelNew.globaleventno, ModelNew.globalUser_ID, ModelNew.globalComp_ID);
                     }
@@ -972,9 +972,9 @@ namespace Account
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
                         string[] separators = { " " };
-                        var words = sodacode.ToString().Split(separators, StringSplitOptions.None);
+                        var words = sodacode.Split(separators, StringSplitOptions.None);
                         sessionentry.ty = words[3];
-                        string typ = words[3].ToString();
+                        string typ = words[3];
                         sessionentry.run = words[1];
 
                         double r = Convert.ToDouble(words[4]);
@@ -1004,7 +1004,7 @@ namespace Account
                         }
                         else if (typ == "+")
                         {
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * fpar / 100;
                             loss = Convert.ToDouble(loss) * fpar / 100;
@@ -1012,7 +1012,7 @@ namespace Account
                         }
                         else if (typ == "-")
                         {
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * fpar / 100;
                             loss = Convert.ToDouble(loss) * fpar / 100;
@@ -1021,17 +1021,17 @@ namespace Account
                         sessionentry.party = cmbparty.Text;
                         sessionentry.win = win;
                         sessionentry.loss = loss;
-                        sessionentry.sodacd = sodacode.ToString();
+                        sessionentry.sodacd = sodacode;
                         sessionentry.party_comm = textBox1.Text.Trim();
                         sessionentry.th_party_comm = textBox1.Text.Trim();
-                        sessionentry.createdate = DateTime.Now.AddHours(0).AddMinutes(0);
+                        sessionentry.createdate = DateTime.Now;
                         sessionentry.tstatus = "W";
                         sessionentry.Comp_ID = ModelNew.globalComp_ID;
                         sessionentry.User_ID = ModelNew.globalUser_ID;
                         sessionentry.PartyEntry = "Y";
                         sessionentry.evid = ModelNew.globaleventno;
                         list.Add(sessionentry);
-                        var sty = await savesession(list);
+                        await savesession(list);
 
                         getsessionm2m(ModelNew.globaleventno, ModelNew.globalUser_ID, ModelNew.globalComp_ID);
                         // Back to add mode after this save.
@@ -1044,7 +1044,6 @@ namespace Account
                     // No partner1 is set, so fpar is 0, nval is 100 and the party's row keeps the
                     // full amount. No partner1 row is written.
                     double fpar = 0;
-                    fpar = Convert.ToDouble(0);
                     if (ModelNew.globaleditid == "")
                     {
                         double win = 0;
@@ -1126,7 +1125,7 @@ namespace Account
                         string[] separators = { " " };
                         var words = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators, StringSplitOptions.None);
                         sessionentry.ty = words[3];
-                        string typ = words[3].ToString();
+                        string typ = words[3];
                         sessionentry.run = words[1];
 
                         double r = Convert.ToDouble(words[4]);
@@ -1160,7 +1159,7 @@ namespace Account
                         }
                         else if (typ == "+")
                         {
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             double nval = 0;
                             loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             nval = 100 - fpar;
@@ -1170,7 +1169,7 @@ namespace Account
                         }
                         else if (typ == "-")
                         {
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             double nval = 0;
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             nval = 100 - fpar;
@@ -1186,14 +1185,14 @@ namespace Account
                         sessionentry.sodacd = dataGridView1.Rows[jj].Cells[0].Value.ToString();
                         sessionentry.party_comm = textBox1.Text.Trim();
                         sessionentry.th_party_comm = textBox1.Text.Trim();
-                        sessionentry.createdate = DateTime.Now.AddHours(0).AddMinutes(0);
+                        sessionentry.createdate = DateTime.Now;
                         sessionentry.tstatus = "W";
                         sessionentry.Comp_ID = ModelNew.globalComp_ID;
                         sessionentry.User_ID = ModelNew.globalUser_ID;
                         sessionentry.evid = ModelNew.globaleventno;
 
                         list.Add(sessionentry);
-                        var sty = await savesession(list);
+                        await savesession(list);
 
                         getsessionm2m(ModelNew.globaleventno, ModelNew.globalUser_ID, ModelNew.globalComp_ID);
                     }
@@ -1276,9 +1275,9 @@ namespace Account
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
                         string[] separators = { " " };
-                        var words = sodacode.ToString().Split(separators, StringSplitOptions.None);
+                        var words = sodacode.Split(separators, StringSplitOptions.None);
                         sessionentry.ty = words[3];
-                        string typ = words[3].ToString();
+                        string typ = words[3];
                         sessionentry.run = words[1];
 
                         double r = Convert.ToDouble(words[4]);
@@ -1311,7 +1310,7 @@ namespace Account
                         else if (typ == "+")
                         {
                             double nval = 0;
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             nval = 100 - fpar;
                             win = Convert.ToDouble(win) * nval / 100;
@@ -1321,7 +1320,7 @@ namespace Account
                         else if (typ == "-")
                         {
                             double nval = 0;
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             nval = 100 - fpar;
                             win = Convert.ToDouble(win) * nval / 100;
@@ -1331,17 +1330,17 @@ namespace Account
                         sessionentry.party = cmbparty.Text;
                         sessionentry.win = win;
                         sessionentry.loss = loss;
-                        sessionentry.sodacd = sodacode.ToString();
+                        sessionentry.sodacd = sodacode;
                         sessionentry.party_comm = textBox1.Text.Trim();
                         sessionentry.th_party_comm = textBox1.Text.Trim();
-                        sessionentry.createdate = DateTime.Now.AddHours(0).AddMinutes(0);
+                        sessionentry.createdate = DateTime.Now;
                         sessionentry.tstatus = "W";
                         sessionentry.Comp_ID = ModelNew.globalComp_ID;
                         sessionentry.User_ID = ModelNew.globalUser_ID;
                         sessionentry.PartyEntry = "";
                         sessionentry.evid = ModelNew.globaleventno;
                         list.Add(sessionentry);
-                        var sty = await savesession(list);
+                        await savesession(list);
 
                         getsessionm2m(ModelNew.globaleventno, ModelNew.globalUser_ID, ModelNew.globalComp_ID);
                         ModelNew.globaleditid = "";
@@ -1439,7 +1438,7 @@ namespace Account
                         string[] separators = { " " };
                         var words = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators, StringSplitOptions.None);
                         sessionentry.ty = words[3];
-                        string typ = words[3].ToString();
+                        string typ = words[3];
                         sessionentry.run = words[1];
 
                         double r = Convert.ToDouble(words[4]);
@@ -1471,7 +1470,7 @@ namespace Account
                         else if (typ == "+")
                         {
                             // + with spar 20 gives win 0 and loss 1000.
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * spar / 100;
                             loss = Convert.ToDouble(loss) * spar / 100;
@@ -1479,7 +1478,7 @@ namespace Account
                         }
                         else if (typ == "-")
                         {
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * spar / 100;
                             loss = Convert.ToDouble(loss) * spar / 100;
@@ -1495,14 +1494,14 @@ namespace Account
                         sessionentry.sodacd = dataGridView1.Rows[jj].Cells[0].Value.ToString();
                         sessionentry.party_comm = textBox1.Text.Trim();
                         sessionentry.th_party_comm = textBox1.Text.Trim();
-                        sessionentry.createdate = DateTime.Now.AddHours(0).AddMinutes(0);
+                        sessionentry.createdate = DateTime.Now;
                         sessionentry.tstatus = "W";
                         sessionentry.Comp_ID = ModelNew.globalComp_ID;
                         sessionentry.User_ID = ModelNew.globalUser_ID;
                         sessionentry.evid = ModelNew.globaleventno;
 
                         list.Add(sessionentry);
-                        var sty = await savesession(list);
+                        await savesession(list);
 
                         getsessionm2m(ModelNew.globaleventno, ModelNew.globalUser_ID, ModelNew.globalComp_ID);
                     }
@@ -1587,9 +1586,9 @@ namespace Account
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
                         string[] separators = { " " };
-                        var words = sodacode.ToString().Split(separators, StringSplitOptions.None);
+                        var words = sodacode.Split(separators, StringSplitOptions.None);
                         sessionentry.ty = words[3];
-                        string typ = words[3].ToString();
+                        string typ = words[3];
                         sessionentry.run = words[1];
 
                         double r = Convert.ToDouble(words[4]);
@@ -1619,7 +1618,7 @@ namespace Account
                         }
                         else if (typ == "+")
                         {
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * spar / 100;
                             loss = Convert.ToDouble(loss) * spar / 100;
@@ -1627,7 +1626,7 @@ namespace Account
                         }
                         else if (typ == "-")
                         {
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * spar / 100;
                             loss = Convert.ToDouble(loss) * spar / 100;
@@ -1637,17 +1636,17 @@ namespace Account
                         sessionentry.party = ModelNew.globalpartypartnername2;
                         sessionentry.win = win;
                         sessionentry.loss = loss;
-                        sessionentry.sodacd = sodacode.ToString();
+                        sessionentry.sodacd = sodacode;
                         sessionentry.party_comm = textBox1.Text.Trim();
                         sessionentry.th_party_comm = textBox1.Text.Trim();
-                        sessionentry.createdate = DateTime.Now.AddHours(0).AddMinutes(0);
+                        sessionentry.createdate = DateTime.Now;
                         sessionentry.tstatus = "W";
                         sessionentry.Comp_ID = ModelNew.globalComp_ID;
                         sessionentry.User_ID = ModelNew.globalUser_ID;
                         sessionentry.PartyEntry = "Y";
                         sessionentry.evid = ModelNew.globaleventno;
                         list.Add(sessionentry);
-                        var sty = await savesession(list);
+                        await savesession(list);
 
                         getsessionm2m(ModelNew.globaleventno, ModelNew.globalUser_ID, ModelNew.globalComp_ID);
                         // Back to add mode after the partner2 save.
@@ -1771,7 +1770,7 @@ namespace Account
                         string[] separators = { " " };
                         var words = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators, StringSplitOptions.None);
                         sessionentry.ty = words[3];
-                        string typ = words[3].ToString();
+                        string typ = words[3];
                         sessionentry.run = words[1];
 
                         double r = Convert.ToDouble(words[4]);
@@ -1841,7 +1840,7 @@ namespace Account
                         {
                             // + and - get the share scaling but no commission, so rcom1 and rcom2
                             // stay 0 and are saved as "0".
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             double nval = 0;
                             loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             nval = 100 - fpar;
@@ -1851,7 +1850,7 @@ namespace Account
                         }
                         else if (typ == "-")
                         {
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             double nval = 0;
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             nval = 100 - fpar;
@@ -1868,13 +1867,13 @@ namespace Account
                         // format, such as "70" and "35.7".
                         sessionentry.party_comm = rcom1.ToString();
                         sessionentry.th_party_comm = rcom2.ToString();
-                        sessionentry.createdate = DateTime.Now.AddHours(0).AddMinutes(0);
+                        sessionentry.createdate = DateTime.Now;
                         sessionentry.tstatus = "W";
                         sessionentry.Comp_ID = ModelNew.globalComp_ID;
                         sessionentry.User_ID = ModelNew.globalUser_ID;
                         sessionentry.evid = ModelNew.globaleventno;
                         list.Add(sessionentry);
-                        var sty = await savesession(list);
+                        await savesession(list);
 
                         getsessionm2m(ModelNew.globaleventno, ModelNew.globalUser_ID, ModelNew.globalComp_ID);
                     }
@@ -1957,9 +1956,9 @@ namespace Account
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
                         string[] separators = { " " };
-                        var words = sodacode.ToString().Split(separators, StringSplitOptions.None);
+                        var words = sodacode.Split(separators, StringSplitOptions.None);
                         sessionentry.ty = words[3];
-                        string typ = words[3].ToString();
+                        string typ = words[3];
                         sessionentry.run = words[1];
 
                         double r = Convert.ToDouble(words[4]);
@@ -2020,7 +2019,7 @@ namespace Account
                         else if (typ == "+")
                         {
                             double nval = 0;
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             nval = 100 - fpar;
                             win = Convert.ToDouble(win) * nval / 100;
@@ -2030,7 +2029,7 @@ namespace Account
                         else if (typ == "-")
                         {
                             double nval = 0;
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             nval = 100 - fpar;
                             win = Convert.ToDouble(win) * nval / 100;
@@ -2040,17 +2039,17 @@ namespace Account
                         sessionentry.party = cmbparty.Text;
                         sessionentry.win = win;
                         sessionentry.loss = loss;
-                        sessionentry.sodacd = sodacode.ToString();
+                        sessionentry.sodacd = sodacode;
                         sessionentry.party_comm = rcom1.ToString();
                         sessionentry.th_party_comm = rcom2.ToString();
-                        sessionentry.createdate = DateTime.Now.AddHours(0).AddMinutes(0);
+                        sessionentry.createdate = DateTime.Now;
                         sessionentry.tstatus = "W";
                         sessionentry.Comp_ID = ModelNew.globalComp_ID;
                         sessionentry.User_ID = ModelNew.globalUser_ID;
                         sessionentry.PartyEntry = "";
                         sessionentry.evid = ModelNew.globaleventno;
                         list.Add(sessionentry);
-                        var sty = await savesession(list);
+                        await savesession(list);
 
                         getsessionm2m(ModelNew.globaleventno, ModelNew.globalUser_ID, ModelNew.globalComp_ID);
                         ModelNew.globaleditid = "";
@@ -2137,7 +2136,7 @@ namespace Account
                         string[] separators = { " " };
                         var words = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators, StringSplitOptions.None);
                         sessionentry.ty = words[3];
-                        string typ = words[3].ToString();
+                        string typ = words[3];
                         sessionentry.run = words[1];
 
                         double r = Convert.ToDouble(words[4]);
@@ -2194,7 +2193,7 @@ namespace Account
                         else if (typ == "+")
                         {
                             // The + and - share rows get no commission.
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * fpar / 100;
                             loss = Convert.ToDouble(loss) * fpar / 100;
@@ -2202,7 +2201,7 @@ namespace Account
                         }
                         else if (typ == "-")
                         {
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * fpar / 100;
                             loss = Convert.ToDouble(loss) * fpar / 100;
@@ -2216,14 +2215,14 @@ namespace Account
                         // This share row's own commission amounts are saved here.
                         sessionentry.party_comm = rcom1.ToString();
                         sessionentry.th_party_comm = rcom2.ToString();
-                        sessionentry.createdate = DateTime.Now.AddHours(0).AddMinutes(0);
+                        sessionentry.createdate = DateTime.Now;
                         sessionentry.tstatus = "W";
                         sessionentry.Comp_ID = ModelNew.globalComp_ID;
                         sessionentry.User_ID = ModelNew.globalUser_ID;
                         sessionentry.PartyEntry = "Y";
                         sessionentry.evid = ModelNew.globaleventno;
                         list.Add(sessionentry);
-                        var sty = await savesession(list);
+                        await savesession(list);
 
                         getsessionm2m(ModelNew.globaleventno, ModelNew.globalUser_ID, ModelNew.globalComp_ID);
                     }
@@ -2307,9 +2306,9 @@ namespace Account
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
                         string[] separators = { " " };
-                        var words = sodacode.ToString().Split(separators, StringSplitOptions.None);
+                        var words = sodacode.Split(separators, StringSplitOptions.None);
                         sessionentry.ty = words[3];
-                        string typ = words[3].ToString();
+                        string typ = words[3];
                         sessionentry.run = words[1];
 
                         double r = Convert.ToDouble(words[4]);
@@ -2363,7 +2362,7 @@ namespace Account
                         }
                         else if (typ == "+")
                         {
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * fpar / 100;
                             loss = Convert.ToDouble(loss) * fpar / 100;
@@ -2371,7 +2370,7 @@ namespace Account
                         }
                         else if (typ == "-")
                         {
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * fpar / 100;
                             loss = Convert.ToDouble(loss) * fpar / 100;
@@ -2380,17 +2379,17 @@ namespace Account
                         sessionentry.party = cmbparty.Text;
                         sessionentry.win = win;
                         sessionentry.loss = loss;
-                        sessionentry.sodacd = sodacode.ToString();
+                        sessionentry.sodacd = sodacode;
                         sessionentry.party_comm = rcom1.ToString();
                         sessionentry.th_party_comm = rcom2.ToString();
-                        sessionentry.createdate = DateTime.Now.AddHours(0).AddMinutes(0);
+                        sessionentry.createdate = DateTime.Now;
                         sessionentry.tstatus = "W";
                         sessionentry.Comp_ID = ModelNew.globalComp_ID;
                         sessionentry.User_ID = ModelNew.globalUser_ID;
                         sessionentry.PartyEntry = "Y";
                         sessionentry.evid = ModelNew.globaleventno;
                         list.Add(sessionentry);
-                        var sty = await savesession(list);
+                        await savesession(list);
 
                         getsessionm2m(ModelNew.globaleventno, ModelNew.globalUser_ID, ModelNew.globalComp_ID);
                         ModelNew.globaleditid = "";
@@ -2402,7 +2401,6 @@ namespace Account
                     // With no partner1, fpar is 0 and the party's row carries the full base before
                     // commission.
                     double fpar = 0;
-                    fpar = Convert.ToDouble(0);
                     if (ModelNew.globaleditid == "")
                     {
                         double win = 0;
@@ -2484,7 +2482,7 @@ namespace Account
                         string[] separators = { " " };
                         var words = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators, StringSplitOptions.None);
                         sessionentry.ty = words[3];
-                        string typ = words[3].ToString();
+                        string typ = words[3];
                         sessionentry.run = words[1];
 
                         double r = Convert.ToDouble(words[4]);
@@ -2544,7 +2542,7 @@ namespace Account
                         }
                         else if (typ == "+")
                         {
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             double nval = 0;
                             loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             nval = 100 - fpar;
@@ -2554,7 +2552,7 @@ namespace Account
                         }
                         else if (typ == "-")
                         {
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             double nval = 0;
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             nval = 100 - fpar;
@@ -2569,13 +2567,13 @@ namespace Account
                         sessionentry.sodacd = dataGridView1.Rows[jj].Cells[0].Value.ToString();
                         sessionentry.party_comm = rcom1.ToString();
                         sessionentry.th_party_comm = rcom2.ToString();
-                        sessionentry.createdate = DateTime.Now.AddHours(0).AddMinutes(0);
+                        sessionentry.createdate = DateTime.Now;
                         sessionentry.tstatus = "W";
                         sessionentry.Comp_ID = ModelNew.globalComp_ID;
                         sessionentry.User_ID = ModelNew.globalUser_ID;
                         sessionentry.evid = ModelNew.globaleventno;
                         list.Add(sessionentry);
-                        var sty = await savesession(list);
+                        await savesession(list);
 
                         getsessionm2m(ModelNew.globaleventno, ModelNew.globalUser_ID, ModelNew.globalComp_ID);
                     }
@@ -2658,9 +2656,9 @@ namespace Account
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
                         string[] separators = { " " };
-                        var words = sodacode.ToString().Split(separators, StringSplitOptions.None);
+                        var words = sodacode.Split(separators, StringSplitOptions.None);
                         sessionentry.ty = words[3];
-                        string typ = words[3].ToString();
+                        string typ = words[3];
                         sessionentry.run = words[1];
 
                         double r = Convert.ToDouble(words[4]);
@@ -2717,7 +2715,7 @@ namespace Account
                         else if (typ == "+")
                         {
                             double nval = 0;
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             nval = 100 - fpar;
                             win = Convert.ToDouble(win) * nval / 100;
@@ -2727,7 +2725,7 @@ namespace Account
                         else if (typ == "-")
                         {
                             double nval = 0;
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             nval = 100 - fpar;
                             win = Convert.ToDouble(win) * nval / 100;
@@ -2737,17 +2735,17 @@ namespace Account
                         sessionentry.party = cmbparty.Text;
                         sessionentry.win = win;
                         sessionentry.loss = loss;
-                        sessionentry.sodacd = sodacode.ToString();
+                        sessionentry.sodacd = sodacode;
                         sessionentry.party_comm = rcom1.ToString();
                         sessionentry.th_party_comm = rcom2.ToString();
-                        sessionentry.createdate = DateTime.Now.AddHours(0).AddMinutes(0);
+                        sessionentry.createdate = DateTime.Now;
                         sessionentry.tstatus = "W";
                         sessionentry.Comp_ID = ModelNew.globalComp_ID;
                         sessionentry.User_ID = ModelNew.globalUser_ID;
                         sessionentry.PartyEntry = "";
                         sessionentry.evid = ModelNew.globaleventno;
                         list.Add(sessionentry);
-                        var sty = await savesession(list);
+                        await savesession(list);
 
                         getsessionm2m(ModelNew.globaleventno, ModelNew.globalUser_ID, ModelNew.globalComp_ID);
                         ModelNew.globaleditid = "";
@@ -2840,7 +2838,7 @@ namespace Account
                         string[] separators = { " " };
                         var words = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators, StringSplitOptions.None);
                         sessionentry.ty = words[3];
-                        string typ = words[3].ToString();
+                        string typ = words[3];
                         sessionentry.run = words[1];
 
                         double r = Convert.ToDouble(words[4]);
@@ -2897,7 +2895,7 @@ namespace Account
                         }
                         else if (typ == "+")
                         {
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * spar / 100;
                             loss = Convert.ToDouble(loss) * spar / 100;
@@ -2905,7 +2903,7 @@ namespace Account
                         }
                         else if (typ == "-")
                         {
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * spar / 100;
                             loss = Convert.ToDouble(loss) * spar / 100;
@@ -2919,14 +2917,14 @@ namespace Account
                         sessionentry.sodacd = dataGridView1.Rows[jj].Cells[0].Value.ToString();
                         sessionentry.party_comm = rcom1.ToString();
                         sessionentry.th_party_comm = rcom2.ToString();
-                        sessionentry.createdate = DateTime.Now.AddHours(0).AddMinutes(0);
+                        sessionentry.createdate = DateTime.Now;
                         sessionentry.tstatus = "W";
                         sessionentry.Comp_ID = ModelNew.globalComp_ID;
                         sessionentry.User_ID = ModelNew.globalUser_ID;
                         sessionentry.evid = ModelNew.globaleventno;
 
                         list.Add(sessionentry);
-                        var sty = await savesession(list);
+                        await savesession(list);
 
                         getsessionm2m(ModelNew.globaleventno, ModelNew.globalUser_ID, ModelNew.globalComp_ID);
                     }
@@ -3010,9 +3008,9 @@ namespace Account
                         sessionentry.teventname = label11.Text + "_" + label12.Text;
 
                         string[] separators = { " " };
-                        var words = sodacode.ToString().Split(separators, StringSplitOptions.None);
+                        var words = sodacode.Split(separators, StringSplitOptions.None);
                         sessionentry.ty = words[3];
-                        string typ = words[3].ToString();
+                        string typ = words[3];
                         sessionentry.run = words[1];
 
                         double r = Convert.ToDouble(words[4]);
@@ -3064,7 +3062,7 @@ namespace Account
                         }
                         else if (typ == "+")
                         {
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * spar / 100;
                             loss = Convert.ToDouble(loss) * spar / 100;
@@ -3072,7 +3070,7 @@ namespace Account
                         }
                         else if (typ == "-")
                         {
-                            win = (Convert.ToDouble(0));
+                            win = 0;
                             loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                             win = Convert.ToDouble(win) * spar / 100;
                             loss = Convert.ToDouble(loss) * spar / 100;
@@ -3081,17 +3079,17 @@ namespace Account
                         sessionentry.party = ModelNew.globalpartypartnername2;
                         sessionentry.win = win;
                         sessionentry.loss = loss;
-                        sessionentry.sodacd = sodacode.ToString();
+                        sessionentry.sodacd = sodacode;
                         sessionentry.party_comm = rcom1.ToString();
                         sessionentry.th_party_comm = rcom2.ToString();
-                        sessionentry.createdate = DateTime.Now.AddHours(0).AddMinutes(0);
+                        sessionentry.createdate = DateTime.Now;
                         sessionentry.tstatus = "W";
                         sessionentry.Comp_ID = ModelNew.globalComp_ID;
                         sessionentry.User_ID = ModelNew.globalUser_ID;
                         sessionentry.PartyEntry = "Y";
                         sessionentry.evid = ModelNew.globaleventno;
                         list.Add(sessionentry);
-                        var sty = await savesession(list);
+                        await savesession(list);
 
                         getsessionm2m(ModelNew.globaleventno, ModelNew.globalUser_ID, ModelNew.globalComp_ID);
                         ModelNew.globaleditid = "";
@@ -3202,7 +3200,7 @@ namespace Account
                     string[] separators = { " " };
                     var words = dataGridView1.Rows[jj].Cells[0].Value.ToString().Split(separators, StringSplitOptions.None);
                     sessionentry.ty = words[3];
-                    string typ = words[3].ToString();
+                    string typ = words[3];
                     sessionentry.run = words[1];
 
                     double r = Convert.ToDouble(words[4]);
@@ -3257,14 +3255,14 @@ namespace Account
                     else if (typ == "+")
                     {
                         // + and - carry the full base with no commission.
-                        win = (Convert.ToDouble(0));
+                        win = 0;
                         loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                        
                         sessionentry.Singel = "Y";
                     }
                     else if (typ == "-")
                     {
-                        win = (Convert.ToDouble(0));
+                        win = 0;
                         loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                      
                         sessionentry.Singel = "Y";
@@ -3279,13 +3277,13 @@ namespace Account
                     // The commission amounts are saved as text, or "0" when that step was skipped.
                     sessionentry.party_comm = rcom1.ToString();
                     sessionentry.th_party_comm = rcom2.ToString();
-                    sessionentry.createdate = DateTime.Now.AddHours(0).AddMinutes(0);
+                    sessionentry.createdate = DateTime.Now;
                     sessionentry.tstatus = "W";
                     sessionentry.Comp_ID = ModelNew.globalComp_ID;
                     sessionentry.User_ID = ModelNew.globalUser_ID;
                     sessionentry.evid = ModelNew.globaleventno;
                     list.Add(sessionentry);
-                    var sty = await savesession(list);
+                    await savesession(list);
 
                     getsessionm2m(ModelNew.globaleventno, ModelNew.globalUser_ID, ModelNew.globalComp_ID);
                 }
@@ -3368,9 +3366,9 @@ namespace Account
                     sessionentry.teventname = label11.Text + "_" + label12.Text;
 
                     string[] separators = { " " };
-                    var words = sodacode.ToString().Split(separators, StringSplitOptions.None);
+                    var words = sodacode.Split(separators, StringSplitOptions.None);
                     sessionentry.ty = words[3];
-                    string typ = words[3].ToString();
+                    string typ = words[3];
                     sessionentry.run = words[1];
 
                     double r = Convert.ToDouble(words[4]);
@@ -3420,14 +3418,14 @@ namespace Account
                     }
                     else if (typ == "+")
                     {
-                        win = (Convert.ToDouble(0));
+                        win = 0;
                         loss = (Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                         
                         sessionentry.Singel = "Y";
                     }
                     else if (typ == "-")
                     {
-                        win = (Convert.ToDouble(0));
+                        win = 0;
                         loss = -(Convert.ToDouble(sessionentry.amount) / 10 * Convert.ToDouble(sessionentry.rate));
                        
                         sessionentry.Singel = "Y";
@@ -3435,17 +3433,17 @@ namespace Account
                     sessionentry.party = cmbparty.Text;
                     sessionentry.win = win;
                     sessionentry.loss = loss;
-                    sessionentry.sodacd = sodacode.ToString();
+                    sessionentry.sodacd = sodacode;
                     sessionentry.party_comm = rcom1.ToString();
                     sessionentry.th_party_comm = rcom2.ToString();
-                    sessionentry.createdate = DateTime.Now.AddHours(0).AddMinutes(0);
+                    sessionentry.createdate = DateTime.Now;
                     sessionentry.tstatus = "W";
                     sessionentry.Comp_ID = ModelNew.globalComp_ID;
                     sessionentry.User_ID = ModelNew.globalUser_ID;
                     sessionentry.PartyEntry = "";
                     sessionentry.evid = ModelNew.globaleventno;
                     list.Add(sessionentry);
-                    var sty = await savesession(list);
+                    await savesession(list);
 
                     getsessionm2m(ModelNew.globaleventno, ModelNew.globalUser_ID, ModelNew.globalComp_ID);
                     // Back to add mode after the edit has been saved.
