@@ -2,7 +2,6 @@ using CYQ.Data;
 using Sunny.UI;
 using System;
 using System.IO;
-using System.Windows.Forms;
 using System.Text;
 
 namespace Account

@@ -1,12 +1,10 @@
 using System;
-using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Sunny.UI;
 using Account.UC.CustomControl;
 using CYQ.Data;
 using CYQ.Data.Table;
-using System.Data.SqlClient;
 
 
 

@@ -3,7 +3,6 @@ using System;
 using Account.Model;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using System.Drawing.Imaging;
 using System.Data;
 using System.Globalization;
 using System.Configuration;

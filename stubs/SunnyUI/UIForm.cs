@@ -1,6 +1,5 @@
 // Stand-in for the SunnyUI control library, which no package registry serves. It holds only the
 // members the Account program calls, each on its Windows Forms twin.
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
-using System.ComponentModel.Design;
 
 namespace Account.UC.CustomControl
 {
