@@ -12,7 +12,6 @@ namespace Account.UC.CustomControl
     /// </summary>
     public class ComboDataGrid : TextBox
     {
-        private bool pressSpacekey = false;
         private bool isEnter =true;
 
         private Form containerForm;
@@ -129,10 +128,6 @@ namespace Account.UC.CustomControl
 
         private void SetSelectionCardLocation()
         {
-            int btnWidth = this.Left;
-            int btnHeight = this.Top + this.Height;
-
-            Control p = this.Parent;
             if (this.Parent == null)
                 return;
             this.FindForm().AutoValidate = System.Windows.Forms.AutoValidate.Disable;
@@ -142,10 +137,8 @@ namespace Account.UC.CustomControl
 
             datagrid.Width = ShowCardWidth < this.Width ? this.Width : ShowCardWidth;
             datagrid.Height = ShowCardHeight < 200 ? 200 : ShowCardHeight;
-            Point p1;
-            p1 = new Point();
             //屏幕坐标
-            p1 = this.Parent.PointToScreen(this.Location);
+            Point p1 = this.Parent.PointToScreen(this.Location);
             //相对容器坐标
             p1 = this.FindForm().PointToClient(p1);
 
@@ -206,8 +199,8 @@ namespace Account.UC.CustomControl
                     {
                         cols[i] = _showCardColumns[i];
                     }
-                    (datagrid.Columns as DataGridViewColumnCollection).Clear();
-                    (datagrid.Columns as DataGridViewColumnCollection).AddRange(cols);
+                    datagrid.Columns.Clear();
+                    datagrid.Columns.AddRange(cols);
                 }
             }
             else //如何设置了CardColumn，就以CardColumn为主。格式：“Code|编码|80,Name|名称|120”
@@ -237,8 +230,8 @@ namespace Account.UC.CustomControl
 
                 datagrid.SeqVisible = _isShowSeq;
 
-                (datagrid.Columns as DataGridViewColumnCollection).Clear();
-                (datagrid.Columns as DataGridViewColumnCollection).AddRange(cols);
+                datagrid.Columns.Clear();
+                datagrid.Columns.AddRange(cols);
 
                 
                 
@@ -324,12 +317,12 @@ namespace Account.UC.CustomControl
                     if (e.KeyCode == System.Windows.Forms.Keys.Up)
                     {
                         if (currentRow > 0)
-                            datagrid.CurrentCell = (datagrid as DataGridView)[currentCol, currentRow - 1];
+                            datagrid.CurrentCell = datagrid[currentCol, currentRow - 1];
                     }
                     else
                     {
                         if (currentRow < datagrid.Rows.Count - 1)
-                            datagrid.CurrentCell = (datagrid as DataGridView)[currentCol, currentRow + 1];
+                            datagrid.CurrentCell = datagrid[currentCol, currentRow + 1];
                     }
                     e.Handled = true;
                     return;
@@ -359,9 +352,7 @@ namespace Account.UC.CustomControl
                 }
                 else if (e.KeyChar == (char)Keys.Space && this.Focused && datagrid.Visible)
                 {
-                    pressSpacekey = true;
                     OnTextChanged(null);
-                    pressSpacekey = false;
                     e.Handled = true;
                     return;
                 }
@@ -401,12 +392,12 @@ namespace Account.UC.CustomControl
                 if (delta > 0)
                 {
                     if (currentRow > 0)
-                        datagrid.CurrentCell = (datagrid as DataGridView)[currentCol, currentRow - 1];
+                        datagrid.CurrentCell = datagrid[currentCol, currentRow - 1];
                 }
                 else
                 {
                     if (currentRow < datagrid.Rows.Count - 1)
-                        datagrid.CurrentCell = (datagrid as DataGridView)[currentCol, currentRow + 1];
+                        datagrid.CurrentCell = datagrid[currentCol, currentRow + 1];
                 }
             }
             base.OnMouseWheel(e);
@@ -460,7 +451,7 @@ namespace Account.UC.CustomControl
             {
                 if (DataVal.ToString() == GetGridValue(DataName, i).ToString())
                 {
-                    datagrid.CurrentCell = (datagrid as DataGridView)[0, i];
+                    datagrid.CurrentCell = datagrid[0, i];
                     return;
                 }
             }
@@ -560,8 +551,7 @@ namespace Account.UC.CustomControl
             }
             set
             {
-                string qFieldsStr = value;
-                queryFields = qFieldsStr.Split(',');
+                queryFields = value.Split(',');
             }
         }
 
