@@ -41,9 +41,9 @@ namespace Account
                 string sql = "delete from paymthd where paymthdid=" + pid;
                 using (MProc mp = new MProc(sql))
                 {
-                    int a = mp.ExeNonQuery();
+                    int result = mp.ExeNonQuery();
                     // Success means exactly one row was removed.
-                    if (a == 1)
+                    if (result == 1)
                     {
                         ShowSuccessTip("删除成功");
                     }
@@ -113,26 +113,26 @@ namespace Account
                 {
                     // Row counts are ignored; each statement runs through the same MProc via
                     // ResetProc.
-                    int a = mp.ExeNonQuery();
+                    mp.ExeNonQuery();
                     sql = "delete  from  custom";
                     mp.ResetProc(sql);
-                    a = mp.ExeNonQuery();
+                    mp.ExeNonQuery();
                     sql = "delete from  paymthd";
                     mp.ResetProc(sql);
-                    a = mp.ExeNonQuery();
+                    mp.ExeNonQuery();
                     sql = "delete from  bill";
                     mp.ResetProc(sql);
-                    a = mp.ExeNonQuery();
+                    mp.ExeNonQuery();
                     // Clearing sqlite_sequence resets the AUTOINCREMENT counters, so new rows
                     // start again from 1.
                     sql = "delete from sqlite_sequence";
                     mp.ResetProc(sql);
-                    a = mp.ExeNonQuery();
+                    mp.ExeNonQuery();
                     // The default customer is inserted after the reset, so it receives the first
                     // custom id.
                     sql = "insert into custom (cusname,cusabc,custel,cusbank,recamount,note,bydatetime,byperson) values ('默认客户','MRKH','','',0,'','2022-01-01','')";
                     mp.ResetProc(sql);
-                    a = mp.ExeNonQuery();
+                    mp.ExeNonQuery();
                 }
                 ShowSuccessTip("已清空数据库");
             }
@@ -144,11 +144,11 @@ namespace Account
             string path = Environment.CurrentDirectory;
             string sp = System.IO.Path.Combine(path, "account.db");
             // Separators are stripped and the first 12 characters are kept as the file-name stamp.
-            string zero = Helper.NowString().Replace("-", "").Replace(":", "").Replace(" ", "").Substring(0, 12);
-            string dp=System.IO.Path.Combine(path, "account-"+zero + ".db");
+            string stamp = Helper.NowString().Replace("-", "").Replace(":", "").Replace(" ", "").Substring(0, 12);
+            string dp=System.IO.Path.Combine(path, "account-"+stamp + ".db");
             // Overwrite is true, so a backup with the same stamp replaces the earlier file.
             File.Copy(sp, dp, true);
-            ShowSuccessTip("生成备份account-" + zero + ".db");
+            ShowSuccessTip("生成备份account-" + stamp + ".db");
         }
         void btnf6_Click(object sender, EventArgs e)
         {
@@ -179,7 +179,7 @@ namespace Account
             sb.Append("select date(b.bydatetime) 日期,");
             sb.Append(paymethdsql() + "sum(ifnull(b.payamount,0)) 合计");
             sb.Append(" from bill b where b.billtype in(11,12)  and b.isdelete=0 ***** group by  date(b.bydatetime)");
-            sb = sb.Replace("*****", where);
+            sb.Replace("*****", where);
             Helper.getGridView(sb.ToString(), this.dgvrp62);
             sb.Clear();
         }
@@ -204,7 +204,7 @@ namespace Account
             sb.Append("select STRFTIME('%Y-%m', b.bydatetime) 日期,");
             sb.Append(paymethdsql() + "sum(ifnull(b.payamount,0)) 合计");
             sb.Append(" from bill b where b.billtype in(11,12)  and b.isdelete=0 ***** group by  STRFTIME('%Y-%m', b.bydatetime)");
-            sb = sb.Replace("*****", where);
+            sb.Replace("*****", where);
             Helper.getGridView(sb.ToString(), this.dgvrp62);
             sb.Clear();
         }

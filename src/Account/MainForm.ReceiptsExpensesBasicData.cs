@@ -74,8 +74,7 @@ namespace Account
                     {
                         SetBillParameters(mp, billno, cusid, itmid, paymethod, linkbillno, note, byperson, bydatetime);
                         mp.BeginTransation();
-                        int result = 0;
-                        result = mp.ExeNonQuery();
+                        int result = mp.ExeNonQuery();
                         sql = $@"update bill  set  payamount=recamount,  iscomplete=1 where recamount={recamount} and billno=@linkbillno";
                         mp.ResetProc(sql);
                         mp.Set("@linkbillno", linkbillno);
@@ -696,7 +695,6 @@ namespace Account
 
         private void btnup5_Click(object sender, EventArgs e)
         {
-            int rowindex = dgvpaymthd5.SelectedIndex;
             string paymthdid1 = dgvpaymthd5.Rows[dgvpaymthd5_index].Cells[0].Value.ToString();
             string paymthdorder1 = dgvpaymthd5.Rows[dgvpaymthd5_index].Cells[2].Value.ToString();
             string sql = "";
@@ -710,11 +708,11 @@ namespace Account
                 sql = $@"update paymthd set paymthdorder={paymthdorder2}  where paymthdid={paymthdid1}";
                 using (MProc mp = new MProc(sql))
                 {
-                    int result = mp.ExeNonQuery();
+                    mp.ExeNonQuery();
                     sql =
                         $@"update paymthd set paymthdorder={paymthdorder1}  where paymthdid={paymthdid2}";
                     mp.ResetProc(sql);
-                    result = mp.ExeNonQuery();
+                    mp.ExeNonQuery();
                 }
 
                 sql = "select paymthdid,paymthdname,paymthdorder from paymthd order by paymthdorder";
@@ -738,11 +736,11 @@ namespace Account
                 sql = $@"update paymthd set paymthdorder={paymthdorder2}  where paymthdid={paymthdid1}";
                 using (MProc mp = new MProc(sql))
                 {
-                    int result = mp.ExeNonQuery();
+                    mp.ExeNonQuery();
                     sql =
                         $@"update paymthd set paymthdorder={paymthdorder1}  where paymthdid={paymthdid2}";
                     mp.ResetProc(sql);
-                    result = mp.ExeNonQuery();
+                    mp.ExeNonQuery();
                 }
 
                 sql = "select paymthdid,paymthdname,paymthdorder from paymthd order by paymthdorder";
