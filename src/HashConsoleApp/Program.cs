@@ -94,15 +94,15 @@ namespace HashConsoleApp
             }
             if(!found)
             {
-                using (StreamWriter checker = File.AppendText("./database.txt"))
+                using (StreamWriter database = File.AppendText("./database.txt"))
                     {
-                        checker.WriteLine(username + " " + hashedPass);
+                        database.WriteLine(username + " " + hashedPass);
                     }
                 Directory.CreateDirectory("./Users/");
-                using (StreamWriter create = File.CreateText("./Users/" + username + ".txt"))
+                using (StreamWriter userFile = File.CreateText("./Users/" + username + ".txt"))
                     {
                         //encrypting
-                        create.WriteLine(EncryptString(key, "Data"));
+                        userFile.WriteLine(EncryptString(key, "Data"));
                     }
                 Console.WriteLine("User created");
                 Console.ReadLine();
@@ -117,9 +117,9 @@ namespace HashConsoleApp
         {
             Console.Clear();
             //get file: it stays encrypted on disk, its lines are decrypted here and each change is saved encrypted
-            string encryptThis = File.ReadAllText("./Users/" + User + ".txt");
+            string encrypted = File.ReadAllText("./Users/" + User + ".txt");
             List<string> lines = new List<string>();
-            using (StringReader reader = new StringReader(DecryptString(key,encryptThis)))
+            using (StringReader reader = new StringReader(DecryptString(key,encrypted)))
             {
                 for (string line = reader.ReadLine(); line != null; line = reader.ReadLine()) lines.Add(line);
             }
@@ -154,8 +154,8 @@ namespace HashConsoleApp
                 }
                 else if(choice == "e")
                 {
-                    string encyptNow = string.Join(Environment.NewLine, lines) + Environment.NewLine;
-                    File.WriteAllText("./Users/" + User + ".txt",EncryptString(key,encyptNow),Encoding.UTF8);
+                    string plainText = string.Join(Environment.NewLine, lines) + Environment.NewLine;
+                    File.WriteAllText("./Users/" + User + ".txt",EncryptString(key,plainText),Encoding.UTF8);
                     Console.Clear();
                     Environment.Exit(1);
                 }
